@@ -1,0 +1,10 @@
+namespace Domain.Algorithm
+{
+    public interface ISmooth
+    {
+        /// <summary>
+        /// Returns the smoothed spectrum points.
+        /// </summary>
+        double[] Smoothing(double[] data);
+    }
+}
