@@ -1,3 +1,4 @@
+using Algorithm;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -71,7 +71,7 @@ namespace Domain.Setting
             }
             catch (Exception ex)
             {
-                _logger.Error(ex, "获取系统设置异常！");
+                _logger?.Error(ex, "获取系统设置异常！");
             }
 
             // If loading fails, fresh defaults are returned each call without being cached or
