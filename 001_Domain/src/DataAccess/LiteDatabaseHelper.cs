@@ -1,6 +1,9 @@
+using Domain.Model;
 using LiteDB;
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 
 namespace Domain.DataAccess
 {
@@ -20,9 +23,21 @@ namespace Domain.DataAccess
                 {
                     var file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WelraNor.db");
                     _database = new LiteDatabase(new ConnectionString { Filename = file, Connection = ConnectionType.Shared });
+                    RegisterPretreatStack(_database.Mapper);
                 }
                 return _database;
             }
+        }
+
+        /// <summary>
+        /// LiteDB writes a Stack&lt;T&gt; but cannot read one back: the pretreat steps are kept as
+        /// an array, oldest first, and pushed back in that order.
+        /// </summary>
+        private static void RegisterPretreatStack(BsonMapper mapper)
+        {
+            mapper.RegisterType<Stack<Pretreat>>(
+                steps => new BsonArray(steps.Reverse().Select(x => (BsonValue)mapper.ToDocument(x))),
+                value => new Stack<Pretreat>(value.AsArray.Select(x => mapper.ToObject<Pretreat>(x.AsDocument))));
         }
     }
 }

@@ -158,8 +158,8 @@ namespace Domain.Services
                 spectrum.SpectrumData.Dark[index] = dark;
                 spectrum.SpectrumData.RamanShift[index] = ramanShift;
                 // A fifth column holds processed dark-subtracted values; the save writes it empty
-                // past the processed length, which a CSV reader may return as a shorter row.
-                if (item.Count >= 5)
+                // past the processed length, and an empty or missing value is skipped.
+                if (item.Count >= 5 && !string.IsNullOrEmpty(item[4]))
                 {
                     //CSV 保存是,如果从未进行处理,则忽略 动态曲线的保存
                     dark_subtracted = double.Parse(item[4]);

@@ -35,10 +35,10 @@ namespace Domain.Services
                     return sequence;
                 }
 
-                // Example: the store holds 10. Then 15 is written back, 10 is returned, and 11 to
+                // Example: the store holds 10. Then 16 is written back, 10 is returned, and 11 to
                 // 15 are cached for the next five calls.
                 sequence = _sequenceNumberDao.GetSequence(category);
-                int reserved = sequence + 5;
+                int reserved = sequence + 6;
                 _sequenceNumberDao.UpdateSequence(reserved, category);
                 for (int offset = 1; offset < 6; offset++)
                 {
