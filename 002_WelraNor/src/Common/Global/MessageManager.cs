@@ -68,7 +68,7 @@ namespace Common.Global
             _sMessage.Add("device_opened_zh", "设备已打开");
 
             _sMessage.Add("device_con_fail_en", "Device connection failed！");
-            _sMessage.Add("device_con_fail_zh", "设备未打开");
+            _sMessage.Add("device_con_fail_zh", "设备连接失败！");
 
             _sMessage.Add("device_com_fail_en", "Failed to communicate with the device. Please check the connection！");
             _sMessage.Add("device_com_fail_zh", "连接设备失败，请检查连接！");
@@ -112,7 +112,7 @@ namespace Common.Global
 
             // 系统设置
             _sMessage.Add("scan_time_invalid_en", "scan time value {0} invalid!");
-            _sMessage.Add("scan_time_invalid_zh", "积分时间值 {0} 不正确！");
+            _sMessage.Add("scan_time_invalid_zh", "平均次数值 {0} 不正确！");
 
 
             _sMessage.Add("box_width_invalid_en", "Box width value {0} invalid!");
