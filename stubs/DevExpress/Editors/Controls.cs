@@ -1,0 +1,266 @@
+// Stand-in for the DevExpress WinForms suite (not served by any registry), written from the program's callers.
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.Utils;
+
+namespace DevExpress.XtraEditors
+{
+    public enum ImageLocation { Default, TopCenter, TopLeft, TopRight, MiddleCenter, MiddleLeft, MiddleRight, BottomCenter, BottomLeft, BottomRight }
+
+    public enum NavigatorButtonsTextLocation { None, Center, Begin, End }
+
+    public enum RadioGroupItemsLayout { Default, Column, Flow }
+
+    public enum FormShowMode { Default, AfterInitialization }
+}
+
+namespace DevExpress.XtraEditors.Controls
+{
+    public enum ButtonPredefines { Glyph, Close, Right, Left, Up, Down, Ellipsis, Combo, SpinUp, SpinDown, SpinRight, SpinLeft, OK, Delete, Undo, Redo, Search, Clear, Separator, Plus, Minus, DropDown }
+
+    public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
+
+    public enum CheckStyles { Standard, Radio }
+
+    public enum StyleIndeterminate { Unchecked, Grayed, Inactive }
+
+    public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
+
+    /// <summary>A button on the right of a button editor.</summary>
+    public class EditorButton
+    {
+        public EditorButton() : this(ButtonPredefines.Ellipsis)
+        {
+        }
+
+        public EditorButton(ButtonPredefines kind)
+        {
+            Kind = kind;
+            Enabled = true;
+            Visible = true;
+        }
+
+        public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft,
+            ImageLocation imageLocation, Image image, KeyShortcut shortcut, AppearanceObject appearance, string toolTip,
+            object tag, SuperToolTip superTip, bool enableImageTransparency)
+        {
+            Kind = kind;
+            Caption = caption;
+            Width = width;
+            Enabled = enabled;
+            Visible = visible;
+            Image = image;
+            ToolTip = toolTip;
+            Tag = tag;
+        }
+
+        public ButtonPredefines Kind { get; set; }
+        public string Caption { get; set; }
+        public int Width { get; set; }
+        public bool Enabled { get; set; }
+        public bool Visible { get; set; }
+        public Image Image { get; set; }
+        public string ToolTip { get; set; }
+        public object Tag { get; set; }
+
+        /// <summary>The text drawn on the plain button for its kind.</summary>
+        internal string DisplayText
+        {
+            get
+            {
+                switch (Kind)
+                {
+                    case ButtonPredefines.Glyph: return Caption ?? string.Empty;
+                    case ButtonPredefines.Close: return "×";
+                    case ButtonPredefines.Right: case ButtonPredefines.SpinRight: return "›";
+                    case ButtonPredefines.Left: case ButtonPredefines.SpinLeft: return "‹";
+                    case ButtonPredefines.Up: case ButtonPredefines.SpinUp: return "▲";
+                    case ButtonPredefines.Down: case ButtonPredefines.SpinDown:
+                    case ButtonPredefines.Combo: case ButtonPredefines.DropDown: return "▼";
+                    case ButtonPredefines.OK: return "✓";
+                    case ButtonPredefines.Delete: case ButtonPredefines.Clear: return "✕";
+                    case ButtonPredefines.Plus: return "+";
+                    case ButtonPredefines.Minus: return "-";
+                    case ButtonPredefines.Search: return "?";
+                    default: return "…";
+                }
+            }
+        }
+    }
+
+    public class EditorButtonCollection : Collection<EditorButton>
+    {
+        internal event EventHandler Changed;
+
+        public void AddRange(EditorButton[] buttons)
+        {
+            foreach (EditorButton b in buttons)
+                Add(b);
+        }
+
+        protected override void InsertItem(int index, EditorButton item)
+        {
+            base.InsertItem(index, item);
+            Changed?.Invoke(this, EventArgs.Empty);
+        }
+    }
+
+    public class ButtonPressedEventArgs : EventArgs
+    {
+        public ButtonPressedEventArgs(EditorButton button)
+        {
+            Button = button;
+        }
+
+        public EditorButton Button { get; private set; }
+    }
+
+    public delegate void ButtonPressedEventHandler(object sender, ButtonPressedEventArgs e);
+
+    /// <summary>One choice of a radio group: the value it stands for and the text shown.</summary>
+    public class RadioGroupItem
+    {
+        public RadioGroupItem(object value, string description)
+        {
+            Value = value;
+            Description = description;
+        }
+
+        public object Value { get; set; }
+        public string Description { get; set; }
+    }
+
+    public class RadioGroupItemCollection : Collection<RadioGroupItem>
+    {
+        internal event EventHandler Changed;
+
+        public void AddRange(RadioGroupItem[] items)
+        {
+            foreach (RadioGroupItem i in items)
+                Add(i);
+        }
+
+        protected override void InsertItem(int index, RadioGroupItem item)
+        {
+            base.InsertItem(index, item);
+            Changed?.Invoke(this, EventArgs.Empty);
+        }
+
+        protected override void ClearItems()
+        {
+            base.ClearItems();
+            Changed?.Invoke(this, EventArgs.Empty);
+        }
+    }
+
+    public class ComboBoxItemCollection : Collection<object>
+    {
+        internal event EventHandler Changed;
+
+        public void AddRange(object[] items)
+        {
+            foreach (object i in items)
+                Add(i);
+        }
+
+        protected override void InsertItem(int index, object item)
+        {
+            base.InsertItem(index, item);
+            Changed?.Invoke(this, EventArgs.Empty);
+        }
+
+        protected override void ClearItems()
+        {
+            base.ClearItems();
+            Changed?.Invoke(this, EventArgs.Empty);
+        }
+    }
+
+    public class CheckedListBoxItem
+    {
+        public object Value { get; set; }
+        public string Description { get; set; }
+        public CheckState CheckState { get; set; }
+        public bool Enabled { get; set; }
+
+        public override string ToString()
+        {
+            return Description ?? Convert.ToString(Value);
+        }
+    }
+
+    public class CheckedListBoxItemCollection : Collection<CheckedListBoxItem>
+    {
+        internal event EventHandler Changed;
+
+        public void Add(object value, string description, CheckState checkState, bool enabled)
+        {
+            Add(new CheckedListBoxItem { Value = value, Description = description, CheckState = checkState, Enabled = enabled });
+        }
+
+        /// <summary>The values of the checked items, in list order.</summary>
+        public List<object> GetCheckedValues()
+        {
+            List<object> values = new List<object>();
+            foreach (CheckedListBoxItem item in this)
+            {
+                if (item.CheckState == CheckState.Checked)
+                    values.Add(item.Value);
+            }
+            return values;
+        }
+
+        protected override void InsertItem(int index, CheckedListBoxItem item)
+        {
+            base.InsertItem(index, item);
+            Changed?.Invoke(this, EventArgs.Empty);
+        }
+    }
+
+    public enum StringId
+    {
+        OK,
+        Cancel,
+        FilterShowAll,
+        XtraMessageBoxOkButtonText,
+        XtraMessageBoxCancelButtonText,
+        XtraMessageBoxYesButtonText,
+        XtraMessageBoxNoButtonText,
+        XtraMessageBoxAbortButtonText,
+        XtraMessageBoxRetryButtonText,
+        XtraMessageBoxIgnoreButtonText
+    }
+
+    /// <summary>Gives the editors' texts; a program replaces Active with its own to translate them.</summary>
+    public class Localizer
+    {
+        private static Localizer active = new Localizer();
+
+        public static Localizer Active
+        {
+            get { return active; }
+            set { active = value ?? new Localizer(); }
+        }
+
+        public virtual string GetLocalizedString(StringId id)
+        {
+            switch (id)
+            {
+                case StringId.OK:
+                case StringId.XtraMessageBoxOkButtonText: return "OK";
+                case StringId.Cancel:
+                case StringId.XtraMessageBoxCancelButtonText: return "Cancel";
+                case StringId.XtraMessageBoxYesButtonText: return "&Yes";
+                case StringId.XtraMessageBoxNoButtonText: return "&No";
+                case StringId.XtraMessageBoxAbortButtonText: return "&Abort";
+                case StringId.XtraMessageBoxRetryButtonText: return "&Retry";
+                case StringId.XtraMessageBoxIgnoreButtonText: return "&Ignore";
+                case StringId.FilterShowAll: return "(Select All)";
+                default: return id.ToString();
+            }
+        }
+    }
+}
