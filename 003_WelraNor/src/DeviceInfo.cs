@@ -1,5 +1,4 @@
 using DevExpress.XtraEditors;
-using Domain.Lansi;
 using Domain.Model;
 using Domain.Services;
 using System;

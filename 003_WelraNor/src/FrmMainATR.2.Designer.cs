@@ -281,7 +281,7 @@ namespace WelraNor
             this.controlContainer1 = new DevExpress.XtraBars.Docking.ControlContainer();
             this.trvw_SpectrumList = new System.Windows.Forms.TreeView();
             this.viewSitePanel = new DevExpress.XtraEditors.PanelControl();
-            this.z1 = new ZedGraph.ZedGraphControl();
+            this.z1 = new ZedGraph.ZedGraphControlEx();
             this.saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
             this.documentManager = new DevExpress.XtraBars.Docking2010.DocumentManager(this.components);
             this.noDocumentsView = new DevExpress.XtraBars.Docking2010.Views.NoDocuments.NoDocumentsView(this.components);

@@ -1,5 +1,4 @@
 using WelraNor.Common;
-using WelraNor.Common.BaseDataLib;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -15,12 +14,10 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors;
 using DevExpress.ExpressApp.Win.Utils;
-using WelraNor.Comm;
 using ZedGraph;
 using System.Threading;
 using System.Xml.XPath;
 using System.Threading.Tasks;
-using WelraNor.Utility;
 using System.IO.Ports;
 using System.Management;
 using WelraNor.DAL;
@@ -28,7 +25,6 @@ using Newtonsoft.Json;
 using System.Net.NetworkInformation;
 using Domain.Model;
 using Domain.Services;
-using Common.Extensions;
 using WelraNor.Common.Logger;
 using WelraNor.Common.Bootstrap;
 
@@ -295,7 +291,7 @@ namespace WelraNor
             // chart's language as it is.
             if (_settingService.Value.SysLanguage == 0 || _settingService.Value.SysLanguage == 1)
             {
-                z1.SysLanuage = (LanguageType)_settingService.Value.SysLanguage;
+                z1.SysLanuage = (ZedGraph.LanguageType)_settingService.Value.SysLanguage;
             }
         }
         private void Tlspmuit_deleteNode_Click(object sender, EventArgs e)

@@ -13,18 +13,13 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.BandedGrid.ViewInfo;
 using DevExpress.XtraGrid.Views.Layout;
 using WelraNor.Common.Logger;
-using Domain.Context;
 using WelraNor.Common.Bootstrap;
-using Domain.Act;
 using WelraNor.Common;
 using Domain.Services;
-using Domain.Swordfish;
 using Domain.Setting;
 using WelraNor.SpectralFunction;
-using Domain.Repositories;
 using DevExpress.XtraEditors.Repository;
 using Domain.Services.Impl;
-using Domain.Constant;
 
 namespace WelraNor
 {
@@ -703,7 +698,7 @@ namespace WelraNor
 
         public YAxisUnit GetYAsisType()
         {
-            return PubCls.SysDataObjectType;
+            return (YAxisUnit)PubCls.SysDataObjectType;
         }
 
         private void barbtn_RawLayout_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)

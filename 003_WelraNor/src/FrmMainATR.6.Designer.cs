@@ -429,7 +429,7 @@ namespace WelraNor
             this.toolTip1.SetToolTip(this.z1, resources.GetString("z1.ToolTip"));
             this.z1.X_Axis_Title = "波数/cm-1";
             this.z1.Y_Axis_Title = "强度";
-            this.z1.ToolStripMenuIteClick += new ZedGraph.ZedGraphControl.ToolStripMenuItemMouseEventHandler(this.z1_ToolStripMenuIteClick);
+            this.z1.ToolStripMenuIteClick += new ZedGraph.ZedGraphControlEx.ToolStripMenuItemMouseEventHandler(this.z1_ToolStripMenuIteClick);
             this.z1.MouseClick += new System.Windows.Forms.MouseEventHandler(this.z1_MouseClick);
             // 
             // saveFileDialog1

@@ -7,12 +7,8 @@ using Domain.DataAccess;
 using Domain.Model;
 using Domain.Services;
 using WelraNor.Common;
-using WelraNor.Common.ConfigSection;
 using WelraNor.Common.Logger;
-using WelraNor.Common.MeasureObject;
-using WelraNor.Common.MyMessageBox;
 using WelraNor.DAL;
-using WelraNor.Device;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -55,7 +51,7 @@ namespace WelraNor
                 return;
             }
             // The label is null when the edit ended without a change, so nothing is renamed then.
-            if (e.Node is ATR.Node_SpectrumItem && e.Label != null)
+            if (e.Node is Node_SpectrumItem && e.Label != null)
             {
 
                 // A leading "➤" typed by the user is dropped so it is never stored twice. The node
@@ -63,15 +59,15 @@ namespace WelraNor
                 // name. For example, " ➤abc" becomes "abc", but " abc" keeps its leading space
                 // because only the marker branch trims.
                 var labelName = e.Label.Trim().StartsWith("➤") ? e.Label.Trim().Substring(1) : e.Label;
-                (e.Node as ATR.Node_SpectrumItem).Node_Text = "➤" + labelName;
-                (e.Node as ATR.Node_SpectrumItem).Node_SpectrumEntity.Name = labelName;
+                (e.Node as Node_SpectrumItem).Node_Text = "➤" + labelName;
+                (e.Node as Node_SpectrumItem).Node_SpectrumEntity.Name = labelName;
                 // Label editing stays off after a rename and has to be switched on again before
                 // the next edit.
                 trvw_SpectrumList.LabelEdit = false;
 
 
                 //查找数据
-                string spectrumid = (e.Node as ATR.Node_SpectrumItem).Node_SpectrumId;
+                string spectrumid = (e.Node as Node_SpectrumItem).Node_SpectrumId;
                 //查找是否已有数据
                 var par_dal = new Dal_SpectrumTestRecord();
                 var modelAll = par_dal.GetSpectrumTestRecordBySpectrumid(spectrumid);

@@ -4,10 +4,8 @@ using DevExpress.ExpressApp.Win.Templates;
 using DevExpress.XtraBars.Docking2010;
 using DevExpress.XtraBars.Ribbon;
 using NLog;
-using WelraNor.Data;
 using System;
 using System.ComponentModel;
-using static WelraNor.Data.PubCls;
 
 namespace WelraNor
 {
@@ -53,7 +51,7 @@ namespace WelraNor
         }
 
         // 用来解决Ribbon下无法出现天蓝色选中条问题
-        private async void SelectedPage_change(object sender, EventArgs e)
+        private async void ribbonControl_SelectedPageChanged(object sender, EventArgs e)
         {
             // An async void handler has no caller to catch its exceptions, so every failure is
             // logged here.
@@ -74,14 +72,14 @@ namespace WelraNor
                 {
                     //  当前是中文 设置为中文 菜单为灰色
                     //  当前是英文 设置为中文 菜单为正常
-                    if (PubCls.SysLanguage == PubCls.LanguageType.zh) 
+                    if (PubCls.SysLanguage == LanguageType.zh) 
                     {
                         // The button for the language in use is disabled. Any other language value
                         // leaves both buttons unchanged.
                         barbtn_CN.Enabled = false;
                         barbtn_En.Enabled = true;
                     }
-                    else if (PubCls.SysLanguage == PubCls.LanguageType.en)
+                    else if (PubCls.SysLanguage == LanguageType.en)
                     {
                         barbtn_CN.Enabled = true;
                         barbtn_En.Enabled = false;

@@ -1,6 +1,4 @@
-using Domain.Data;
 using Domain.Model;
-using Domain.Repository;
 using System.ComponentModel;
 using System.Windows.Forms;
 

@@ -12,7 +12,6 @@ using NLog.Config;
 using WelraNor;
 using WelraNor.Common.Bootstrap;
 using WelraNor.Service.Dev;
-using WelraNor.Service.Utils;
 using Domain.Setting;
 
 namespace WelraNor

@@ -10,7 +10,6 @@ using DevExpress.XtraEditors;
 using System.Threading;
 using System.Data;
 using System.IO;
-using Domain.Measure;
 using Domain.Model;
 using System.Drawing.Imaging;
 using ZedGraph;
@@ -271,10 +270,10 @@ namespace WelraNor
                 case ProbeMode.Quick:
                     _mystr = PubCls.GetLanguageResource("AcquisitionMode_Quick");
                     break;
-                case ProbeMode.Precise:
+                case ProbeMode.Precision:
                     _mystr = PubCls.GetLanguageResource("AcquisitionMode_Precise");
                     break;
-                case ProbeMode.HightPrecise:
+                case ProbeMode.HighPrecision:
                     _mystr = PubCls.GetLanguageResource("AcquisitionMode_HightPrecise");
                     break;
                 case ProbeMode.Unknown:
@@ -439,12 +438,12 @@ namespace WelraNor
             editItem_Rapid.Text = GetAcquisitionModeString(ProbeMode.Quick);
 
             EditItem editItem_Medium = new EditItem();
-            editItem_Medium.Value = ((int)ProbeMode.Precise).ToString();
-            editItem_Medium.Text = GetAcquisitionModeString(ProbeMode.Precise);
+            editItem_Medium.Value = ((int)ProbeMode.Precision).ToString();
+            editItem_Medium.Text = GetAcquisitionModeString(ProbeMode.Precision);
 
             EditItem editItem_Careful = new EditItem();
-            editItem_Careful.Value = ((int)ProbeMode.HightPrecise).ToString();
-            editItem_Careful.Text = GetAcquisitionModeString(ProbeMode.HightPrecise);
+            editItem_Careful.Value = ((int)ProbeMode.HighPrecision).ToString();
+            editItem_Careful.Text = GetAcquisitionModeString(ProbeMode.HighPrecision);
 
             _editItemlist.Add(editItem_Rapid);
             _editItemlist.Add(editItem_Medium);

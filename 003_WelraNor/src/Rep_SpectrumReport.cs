@@ -1,6 +1,5 @@
 using System.Resources;
 using DevExpress.XtraReports.UI;
-using Domain.Measure;
 
 namespace WelraNor
 {

@@ -8,8 +8,6 @@ using Domain.DataAccess;
 using Domain.Model;
 using WelraNor.Common.Bootstrap;
 using WelraNor.Common.Logger;
-using WelraNor.Test.Dll.SDK;
-using WelraNor.Test.Dll.Test;
 
 namespace WelraNor
 {

@@ -16,7 +16,7 @@ namespace WelraNor.DAL
     /// </summary>
     public class Dal_SpectrumTestRecord  
     {
-        LiteCollection<SpectrumTestRecord> ScanhistoryRecordList;
+        ILiteCollection<SpectrumTestRecord> ScanhistoryRecordList;
         
         private string TableNm = "spectrumTestRecords";
         LiteDatabase _db = Domain.DataAccess.LiteDatabaseHelper.GetLiteDatabase();

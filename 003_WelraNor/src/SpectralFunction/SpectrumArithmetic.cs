@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Domain.Model;
 using Domain.Services;
 using WelraNor.Common.Logger;
-using WelraNor.Core.Draw;
 
 namespace WelraNor.SpectralFunction
 {
@@ -134,7 +133,7 @@ namespace WelraNor.SpectralFunction
                 // Exact comparison: a divisor of 1e-12 passes and can still give huge results.
                 if (sourceData[i] == 0.0)
                 {
-                    this.lblMessage.Text = Common.Global.MessageManager.GetMessage("spectrum_contain_0");
+                    this.lblMessage.Text = global::Common.Global.MessageManager.GetMessage("spectrum_contain_0");
                     return false;
                 }
             }

@@ -10,7 +10,6 @@ using System.Data;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Test;
 
 
 namespace WelraNor.CustomControl.Module
@@ -432,7 +431,7 @@ namespace WelraNor.CustomControl.Module
         {
 			var probeMode = (ProbeMode)int.Parse(this.radioGroupProbeMode.EditValue.ToString());
 
-			if (probeMode == ProbeMode.Raman || probeMode == ProbeMode.AutoFluorescence)
+			if (probeMode == ProbeMode.Precision || probeMode == ProbeMode.HighPrecision)
             {
 				this.radLaserLightOn.Checked = false;
 				this.radLaserLightOn.Enabled = false;
