@@ -13,7 +13,6 @@ using System.Collections;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors;
-using DevExpress.ExpressApp.Win.Utils;
 using ZedGraph;
 using System.Threading;
 using System.Xml.XPath;

@@ -1,16 +1,13 @@
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Helpers;
 using DevExpress.XtraBars.Ribbon;
 
 
-using DevExpress.XtraBars.Customization;
 
 
 using DevExpress.XtraBars.Docking;
 using DevExpress.XtraBars.Docking2010;
 using System.ComponentModel;
 using DevExpress.XtraEditors;
-using DevExpress.XtraBars.Docking2010.Customization;
 
 namespace WelraNor
 {
