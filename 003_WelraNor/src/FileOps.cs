@@ -274,6 +274,74 @@ namespace WelraNor
             }
         }
         /// <summary>
+        /// 保存所有曲线（前 NumGraphs 条）；没有任何数据点时返回 false。
+        /// </summary>
+        public bool Save_Graph_To_TXTFile(string filename, CurveList curves, int NumGraphs)
+        {
+            return Write_Text(filename, Graph_To_Text(curves, 0, NumGraphs));
+        }
+
+        /// <summary>
+        /// 保存最近画出的一条曲线，NumGraph_cur 为 Form1 的曲线计数。
+        /// </summary>
+        public bool Save_CurrentGraph_To_TXTFile(string filename, CurveList curves, int NumGraph_cur)
+        {
+            return Write_Text(filename, Graph_To_Text(curves, Latest_Curve(NumGraph_cur, curves.Count), 1));
+        }
+
+        /// <summary>
+        /// 最近画出的曲线序号：Form1 画完第 cur % n 条后计数加一，计数到 n 后归 0（那一次画的是第 0 条）。
+        /// </summary>
+        public static int Latest_Curve(int NumGraph_cur, int n)
+        {
+            return (NumGraph_cur == 0 || n == 0) ? 0 : (NumGraph_cur - 1) % n;
+        }
+
+        /// <summary>
+        /// 曲线 first 起 count 条写成 Open_TXT_File 读得回的文本：每行 X 和各曲线的 Y，以制表符分隔，
+        /// 曲线较短时该格留空。没有数据点时返回 null。
+        /// </summary>
+        public static string Graph_To_Text(CurveList curves, int first, int count)
+        {
+            int last = Math.Min(first + count, curves.Count);
+            int rows = 0;
+            for (int k = first; k < last; k++)
+            {
+                rows = Math.Max(rows, curves[k].Points.Count);
+            }
+            if (rows == 0)
+            {
+                return null;
+            }
+            StringBuilder sb = new StringBuilder();
+            for (int i = 0; i < rows; i++)
+            {
+                string x = null;
+                StringBuilder ys = new StringBuilder();
+                for (int k = first; k < last; k++)
+                {
+                    ys.Append('\t');
+                    if (i < curves[k].Points.Count)
+                    {
+                        x = x ?? curves[k].Points[i].X.ToString();
+                        ys.Append(curves[k].Points[i].Y.ToString());
+                    }
+                }
+                sb.Append(x).Append(ys).Append("\r\n");
+            }
+            return sb.ToString();
+        }
+
+        private bool Write_Text(string filename, string text)
+        {
+            if (text == null)
+            {
+                return false;
+            }
+            File.WriteAllText(filename, text, Encoding.Default);
+            return true;
+        }
+        /// <summary>
         /// Clears the text.
         /// </summary>
         /// <param name="txtPath">The text path.</param>

@@ -1,7 +1,6 @@
 using System;
 using System.Threading;
 using System.Windows.Forms;
-using SpectGetScan;
 using WelraNor;
 using ZedGraph;
 using System.Drawing.Printing;
@@ -12,6 +11,7 @@ using DevExpress.XtraEditors;
 using System.IO.Ports;
 using System.Management;
 using System.Security;
+using Algorithm;
 
 
 namespace WelraNor

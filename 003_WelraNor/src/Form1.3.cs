@@ -8,7 +8,6 @@ using System.Drawing.Drawing2D;
 using DevExpress.XtraEditors;
 using System.Threading;
 using System.Diagnostics;
-using WelraNor.Model.Data;
 using WelraNor;
 
 namespace WelraNor
@@ -324,7 +323,7 @@ namespace WelraNor
                         // above the peak at its data coordinates.
                         TextObj text = new TextObj("(" + wavenumb.ToString("f1") + " , " + y.ToString() + ")", wavenumb, y,
                                   CoordType.AxisXYScale, AlignH.Center, AlignV.Bottom);
-                        text.ZOrder = ZOrder.F_TopMost;
+                        text.ZOrder = ZOrder.A_InFront;
                         text.FontSpec.Border.IsVisible = false;
                         text.FontSpec.Fill.IsVisible = false;
                         text.FontSpec.Angle = 90;
@@ -402,7 +401,7 @@ namespace WelraNor
 
                                 TextObj text = new TextObj("(" + x.ToString("f1") + "," + y.ToString("f1") + ")", x, y,
                                            CoordType.AxisXYScale, AlignH.Center, AlignV.Bottom);
-                                text.ZOrder = ZOrder.F_TopMost;
+                                text.ZOrder = ZOrder.A_InFront;
                                 text.FontSpec.Border.IsVisible = false;
                                 text.FontSpec.Fill.IsVisible = false;
                                 text.FontSpec.Angle = 90;

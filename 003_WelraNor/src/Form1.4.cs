@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using ZedGraph;
 using System.Diagnostics;
 using Algorithm;
-using System.Data.Sql;
-using System.Data.SqlClient;
 using Domain;
 using Common;
 using Test;
@@ -549,7 +547,7 @@ namespace WelraNor
                 return;
             }
 
-            int score = SpectraIdentification.Last_Score[flagid];
+            int score = (int)SpectraIdentification.Last_Score[flagid];
             string result_name = SpectraIdentification.material_name[flagid];
             if (listBox11.Items.Count != 0)
             {
@@ -1007,6 +1005,34 @@ namespace WelraNor
 
             }
 
+        }
+
+        private void 复制最近光谱数据ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Copy_Graph_Text(FileOps.Graph_To_Text(myPane.CurveList, FileOps.Latest_Curve(NumGraph_cur, myPane.CurveList.Count), 1));
+        }
+
+        private void 复制所有光谱数据ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Copy_Graph_Text(FileOps.Graph_To_Text(myPane.CurveList, 0, NumGraphs));
+        }
+
+        /// <summary>
+        /// 光谱数据以保存文件同样的制表符格式放到剪贴板。
+        /// </summary>
+        private void Copy_Graph_Text(string text)
+        {
+            if (listBox11.Items.Count != 0)
+            {
+                listBox11.Items.Clear();
+            }
+            if (text == null)
+            {
+                listBox11.Items.Add(lan == 0 ? "There's no spectral data！" : "无光谱数据！");
+                return;
+            }
+            Clipboard.SetText(text);
+            listBox11.Items.Add(lan == 0 ? "Spectral data copied!" : "光谱数据已复制！");
         }
 
         //设置参数

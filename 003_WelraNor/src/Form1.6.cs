@@ -11,7 +11,7 @@ namespace WelraNor
     {
         public static int NumGraphs = 1;
         public static int xpixel = 1;
-        static GraphPane myPane = null;
+        GraphPane myPane = null;
         /// <summary>
         /// Must stay declared above the arrays, because static initializers run in textual order.
         /// Placed later, it would still be 0 and every buffer below would be empty. Reassigning it
@@ -22,7 +22,7 @@ namespace WelraNor
         public static double[] darkdata = new double[CCD_DATA_PACK_SIZE];
         public static double[] xwavelen = new double[CCD_DATA_PACK_SIZE];
         static double[] xwavelen_save = new double[CCD_DATA_PACK_SIZE];
-        static int MAX_NumGraphs = 30;
+        public static int MAX_NumGraphs = 30;
 
         static int load_file_flag = 0;
         public static int lan = 1;

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using System.Data;
 using System.IO;
 using System.Text.RegularExpressions;
+using Algorithm;
 using WelraNor;
 
 namespace WelraNor
