@@ -350,7 +350,7 @@ namespace DevExpress.XtraBars
             get
             {
                 foreach (LinkPersistInfo info in LinksPersistInfo)
-                    yield return new BarItemLink(info.Item, false);
+                    yield return new BarItemLink(info.Item, info.BeginGroup);
             }
         }
 
@@ -496,12 +496,19 @@ namespace DevExpress.XtraBars
     /// <summary>An item listed in a sub-item's drop-down.</summary>
     public class LinkPersistInfo
     {
-        public LinkPersistInfo(BarItem item)
+        public LinkPersistInfo(BarItem item) : this(item, false)
+        {
+        }
+
+        public LinkPersistInfo(BarItem item, bool beginGroup)
         {
             Item = item;
+            BeginGroup = beginGroup;
         }
 
         public BarItem Item { get; private set; }
+
+        internal bool BeginGroup { get; private set; }
     }
 
     public class BarItemLinkCollection : Collection<BarItemLink>
