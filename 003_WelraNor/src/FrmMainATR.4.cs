@@ -10,8 +10,6 @@ using ZedGraph;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Views.BandedGrid.ViewInfo;
-using DevExpress.XtraGrid.Views.Layout;
 using WelraNor.Common.Logger;
 using WelraNor.Common.Bootstrap;
 using WelraNor.Common;

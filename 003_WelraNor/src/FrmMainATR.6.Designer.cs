@@ -6,11 +6,7 @@ using System.Windows.Forms;
 using ZedGraph;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.Utils.Menu;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraLayout;
-using DevExpress.XtraLayout.Customization;
-using DevExpress.XtraLayout.Utils;
 
 namespace WelraNor
 {

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
-using DevExpress.XtraLayout;
 using Domain.DataAccess;
 using Domain.Model;
 using WelraNor.Common.Bootstrap;

@@ -7,6 +7,15 @@ using DevExpress.XtraEditors.Controls;
 
 namespace DevExpress.XtraEditors
 {
+    /// <summary>A dialog showing a control, such as a password box, above OK/Cancel buttons.</summary>
+    public static class XtraDialog
+    {
+        public static DialogResult Show(Control content, string caption, MessageBoxButtons buttons)
+        {
+            return XtraMessageBox.ShowDialog(content, caption, buttons, MessageBoxDefaultButton.Button1);
+        }
+    }
+
     /// <summary>A message box whose button texts come from Localizer.Active.</summary>
     public static class XtraMessageBox
     {
@@ -27,6 +36,17 @@ namespace DevExpress.XtraEditors
 
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton)
         {
+            TableLayoutPanel content = new TableLayoutPanel { AutoSize = true, ColumnCount = 2, RowCount = 1 };
+            Icon sysIcon = IconOf(icon);
+            if (sysIcon != null)
+                content.Controls.Add(new PictureBox { Image = sysIcon.ToBitmap(), Size = new Size(32, 32), Margin = new Padding(0, 0, 12, 0) }, 0, 0);
+            content.Controls.Add(new Label { Text = text ?? string.Empty, AutoSize = true, MaximumSize = new Size(480, 0), Margin = new Padding(0, 6, 0, 12) }, 1, 0);
+            return ShowDialog(content, caption, buttons, defaultButton);
+        }
+
+        /// <summary>A modal dialog of the content above a row of buttons captioned by Localizer.Active.</summary>
+        internal static DialogResult ShowDialog(Control content, string caption, MessageBoxButtons buttons, MessageBoxDefaultButton defaultButton)
+        {
             using (Form form = new Form())
             {
                 form.Text = caption ?? string.Empty;
@@ -39,24 +59,16 @@ namespace DevExpress.XtraEditors
                 form.AutoSizeMode = AutoSizeMode.GrowAndShrink;
                 form.Padding = new Padding(12);
 
-                TableLayoutPanel table = new TableLayoutPanel { AutoSize = true, ColumnCount = 2, RowCount = 2 };
-                Icon sysIcon = IconOf(icon);
-                if (sysIcon != null)
-                    table.Controls.Add(new PictureBox { Image = sysIcon.ToBitmap(), Size = new Size(32, 32), Margin = new Padding(0, 0, 12, 0) }, 0, 0);
-                table.Controls.Add(new Label { Text = text ?? string.Empty, AutoSize = true, MaximumSize = new Size(480, 0), Margin = new Padding(0, 6, 0, 12) }, 1, 0);
-
+                TableLayoutPanel table = new TableLayoutPanel { AutoSize = true, ColumnCount = 1, RowCount = 2 };
+                table.Controls.Add(content, 0, 0);
                 FlowLayoutPanel buttonRow = new FlowLayoutPanel { AutoSize = true, FlowDirection = FlowDirection.RightToLeft, Dock = DockStyle.Fill };
                 List<Button> created = new List<Button>();
                 foreach (DialogResult r in ResultsOf(buttons))
-                {
-                    Button b = new Button { Text = TextOf(r), DialogResult = r, AutoSize = true, MinimumSize = new Size(75, 0) };
-                    created.Add(b);
-                }
+                    created.Add(new Button { Text = TextOf(r), DialogResult = r, AutoSize = true, MinimumSize = new Size(75, 0) });
                 // Added from the right, so the last button comes first.
                 for (int i = created.Count - 1; i >= 0; i--)
                     buttonRow.Controls.Add(created[i]);
                 table.Controls.Add(buttonRow, 0, 1);
-                table.SetColumnSpan(buttonRow, 2);
                 form.Controls.Add(table);
 
                 int def = defaultButton == MessageBoxDefaultButton.Button2 ? 1 : defaultButton == MessageBoxDefaultButton.Button3 ? 2 : 0;

@@ -131,6 +131,9 @@ namespace DevExpress.XtraGrid.Columns
 
         public GridSummaryItemCollection Summary { get; private set; }
 
+        /// <summary>A column whose field the data source lacks keeps its values in the view; one whose field exists reads and writes that field.</summary>
+        public DevExpress.Data.UnboundColumnType UnboundType { get; set; }
+
         /// <summary>The place given by VisibleIndex, or else the order of adding.</summary>
         internal int SortKey
         {
