@@ -1,0 +1,110 @@
+using System;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using Common.Global;
+using Domain.Algorithm;
+using Domain.DataAccess;
+using Domain.Model;
+using Domain.Services;
+using Domain.Services.Impl;
+using Domain.Setting;
+using Spectrometer;
+using Xunit;
+
+namespace WelraNor.Tests
+{
+    public class DeviceServiceTests
+    {
+        private readonly SpectrumRepository _repository;
+        private readonly IDeviceService _service;
+
+        public DeviceServiceTests()
+        {
+            var db = LiteDatabaseHelper.GetLiteDatabase();
+            var settings = new SettingService(null, db);
+            _repository = new SpectrumRepository(new SpectrumDao(db, new ProbeParameterDao(db), new SpectrumDataDao(db)), null, new ActiveCurveService(settings));
+            var spectrumService = new SpectrumService(new ISmooth[0], new IDerivative[0], null, new SequenceNumberService(new SequenceNumberDao(db), null), settings, null);
+            _service = new DeviceService(new DeviceColService(null), _repository, spectrumService, new UserInfoDao(db, null), null);
+            Assert.True(_service.Open().Result.Item1);
+        }
+
+        private ProbeParameter Param(ProbeMode mode)
+        {
+            return new ProbeParameter { ProbeMode = mode, IntegrationTime = _service.GetIntegrationTime().Item3, AvgTime = _service.GetScanTime() };
+        }
+
+        [Fact]
+        public void OpenReadsModelAndPixelCount()
+        {
+            Assert.True(_service.IsDeviceOpen);
+            Assert.Equal("ATR3000", _service.Device.Model);
+            Assert.Equal(2048, _service.Device.CcdDataPackSize);
+            Assert.Equal(2048, _service.Device.RamanShift.Length);
+        }
+
+        [Fact]
+        public async Task ProbeFindsThePeaksAndStoresTheSpectrum()
+        {
+            Assert.True((await _service.SetIntegrationTime(1000)).Item1);
+            Assert.True((await _service.SetLdPower(100)).Item1);
+
+            var result = await _service.Probe(Param(ProbeMode.Precision), null);
+
+            Assert.True(result.Item1, result.Item2);
+            var y = result.Item3.SpectrumData.DarkSubtracted;
+            foreach (int pixel in SimulatedSpectrometer.Instance.PeakPixels)
+            {
+                int top = Enumerable.Range(pixel - 10, 21).OrderByDescending(i => y[i]).First();
+                Assert.InRange(top, pixel - 3, pixel + 3);
+            }
+            var stored = _repository.Get(result.Item3.SpectrumId);
+            Assert.Equal(result.Item3.ProbeParameter.ProbeParameterId, stored.ProbeParameter.ProbeParameterId);
+            Assert.Equal(y, stored.SpectrumData.DarkSubtracted);
+        }
+
+        [Fact]
+        public async Task QuickProbeNeedsTheDarkThatProbeDarkTakes()
+        {
+            var quick = await _service.Probe(Param(ProbeMode.Quick), null);
+            Assert.Equal(MessageManager.GetMessage("rapid_no_dark"), quick.Item2);
+
+            var dark = await _service.ProbeDark(Param(ProbeMode.Quick), null);
+            Assert.True(dark.Item1, dark.Item2);
+            var values = dark.Item3.SpectrumData.Dark;
+            Assert.InRange(values.Max() - values.Min(), 0, 300);
+
+            quick = await _service.Probe(Param(ProbeMode.Quick), null);
+            Assert.True(quick.Item1, quick.Item2);
+            Assert.Equal(values, quick.Item3.SpectrumData.Dark);
+        }
+
+        [Fact]
+        public async Task IntegrationTimeOutOfRangeIsRefused()
+        {
+            int before = _service.GetIntegrationTime().Item3;
+
+            var result = await _service.SetIntegrationTime(_service.Device.MaxIntegrationTime + 1);
+
+            Assert.False(result.Item1);
+            Assert.Equal(MessageManager.GetMessage("exposed_time_invalid"), result.Item2);
+            Assert.Equal(before, _service.GetIntegrationTime().Item3);
+        }
+
+        [Fact]
+        public async Task ContinuousProbeStopsByItsToken()
+        {
+            var token = new CancellationTokenSource();
+            int count = 0;
+            Tuple<bool, string, Spectrum> result = null;
+            while (count < 5 && (result = await _service.Probe(Param(ProbeMode.Precision), null, 500, token.Token)).Item1)
+            {
+                count++;
+                token.CancelAfter(50);
+            }
+
+            Assert.Equal(MessageManager.GetMessage("probe_stop"), result.Item2);
+            Assert.Equal(1, count);
+        }
+    }
+}
