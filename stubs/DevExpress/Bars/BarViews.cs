@@ -121,7 +121,7 @@ namespace DevExpress.XtraBars
             panel.Controls.Add(label);
             if (editor != null)
                 panel.Controls.Add(editor);
-            Bind(item, panel, delegate
+            Action update = delegate
             {
                 label.Text = item.Caption;
                 panel.Enabled = item.Enabled;
@@ -139,7 +139,9 @@ namespace DevExpress.XtraBars
                     width += editor.Width;
                 }
                 Resize(panel, new Size(width + 2, height));
-            });
+            };
+            Bind(item, panel, update);
+            panel.FontChanged += delegate { update(); };
             return panel;
         }
 

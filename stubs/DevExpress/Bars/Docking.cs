@@ -187,6 +187,7 @@ namespace DevExpress.XtraBars.Docking
         private Form floatForm;
         private bool container;
         private bool sized;
+        private int captionHeight;
 
         public DockPanel()
         {
@@ -357,9 +358,15 @@ namespace DevExpress.XtraBars.Docking
             DockPanel parentPanel = (home ?? Parent) as DockPanel;
             if (parentPanel != null)
                 parentPanel.UpdateContainer();
-            bool caption = !container && Parent != null && Parent != floatForm;
-            Padding = new Padding(0, caption ? CaptionHeight : 0, 0, 0);
+            captionHeight = !container && Parent != null && Parent != floatForm ? CaptionHeight : 0;
+            PerformLayout();
             Invalidate();
+        }
+
+        /// <summary>The area under the caption bar, where the carried controls go.</summary>
+        public override Rectangle DisplayRectangle
+        {
+            get { return new Rectangle(0, captionHeight, ClientSize.Width, Math.Max(0, ClientSize.Height - captionHeight)); }
         }
 
         private static DockStyle ToDockStyle(DockingStyle style)
@@ -499,7 +506,7 @@ namespace DevExpress.XtraBars.Docking
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            if (Padding.Top < CaptionHeight)
+            if (captionHeight == 0)
                 return;
             Graphics g = e.Graphics;
             g.FillRectangle(SystemBrushes.ControlLight, 0, 0, Width, CaptionHeight);
@@ -528,7 +535,7 @@ namespace DevExpress.XtraBars.Docking
         protected override void OnMouseClick(MouseEventArgs e)
         {
             base.OnMouseClick(e);
-            if (Padding.Top < CaptionHeight)
+            if (captionHeight == 0)
                 return;
             if (CloseBox.Contains(e.Location))
                 Visibility = DockVisibility.Hidden;
@@ -645,6 +652,7 @@ namespace DevExpress.XtraBars.Docking
             Dock = edge;
             strip.Dock = edge;
             strip.FlowDirection = Vertical ? FlowDirection.TopDown : FlowDirection.LeftToRight;
+            strip.Size = new Size(StripSize, StripSize);
             int thickness = StripSize + (expanded != null ? expanded.AutoHideExtent : 0);
             if (Vertical)
                 Width = thickness;
