@@ -53,18 +53,14 @@ namespace DevExpress.XtraEditors.Controls
             Enabled = enabled;
             Visible = visible;
             Image = image;
-            ToolTip = toolTip;
-            Tag = tag;
         }
 
-        public ButtonPredefines Kind { get; set; }
-        public string Caption { get; set; }
-        public int Width { get; set; }
-        public bool Enabled { get; set; }
-        public bool Visible { get; set; }
-        public Image Image { get; set; }
-        public string ToolTip { get; set; }
-        public object Tag { get; set; }
+        internal ButtonPredefines Kind { get; private set; }
+        internal string Caption { get; private set; }
+        internal int Width { get; private set; }
+        internal bool Enabled { get; private set; }
+        internal bool Visible { get; private set; }
+        internal Image Image { get; private set; }
 
         /// <summary>The text drawn on the plain button for its kind.</summary>
         internal string DisplayText
@@ -112,10 +108,7 @@ namespace DevExpress.XtraEditors.Controls
     {
         public ButtonPressedEventArgs(EditorButton button)
         {
-            Button = button;
         }
-
-        public EditorButton Button { get; private set; }
     }
 
     public delegate void ButtonPressedEventHandler(object sender, ButtonPressedEventArgs e);

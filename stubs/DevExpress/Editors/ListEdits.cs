@@ -42,7 +42,6 @@ namespace DevExpress.XtraEditors
         public int SelectedIndex
         {
             get { return Properties.Items.IndexOf(EditValue); }
-            set { EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value] : null; }
         }
 
         public object SelectedItem
@@ -221,7 +220,6 @@ namespace DevExpress.XtraEditors
         public int SelectedIndex
         {
             get { return IndexOf(EditValue); }
-            set { EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value].Value : null; }
         }
 
         protected override void OnEditValueChanged()

@@ -155,17 +155,15 @@ namespace DevExpress.XtraGrid.Columns
             this.view = view;
         }
 
-        public GridColumn this[string fieldName]
+        /// <summary>The column of the field, or null.</summary>
+        internal GridColumn Find(string fieldName)
         {
-            get
+            foreach (GridColumn c in this)
             {
-                foreach (GridColumn c in this)
-                {
-                    if (string.Equals(c.FieldName, fieldName, StringComparison.OrdinalIgnoreCase))
-                        return c;
-                }
-                return null;
+                if (string.Equals(c.FieldName, fieldName, StringComparison.OrdinalIgnoreCase))
+                    return c;
             }
+            return null;
         }
 
         public void AddRange(GridColumn[] columns)

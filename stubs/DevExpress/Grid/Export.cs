@@ -150,7 +150,7 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 table.Add(columns.Select(c =>
                 {
-                    object value = GetRowCellValue(r, c);
+                    object value = CellValue(r, c);
                     return c.ColumnEdit != null ? c.ColumnEdit.GetDisplayText(value) : (value == null || value is DBNull ? string.Empty : Convert.ToString(value));
                 }).ToArray());
             }

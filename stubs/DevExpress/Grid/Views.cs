@@ -105,12 +105,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public int FocusedRowHandle
         {
             get { return grid != null && grid.CurrentCell != null ? grid.CurrentCell.RowIndex : (rows.Count > 0 ? 0 : GridControl.InvalidRowHandle); }
-            set
-            {
-                if (grid == null || value < 0 || value >= grid.RowCount || shown.Count == 0)
-                    return;
-                grid.CurrentCell = grid[grid.CurrentCell != null ? grid.CurrentCell.ColumnIndex : 0, value];
-            }
         }
 
         public object GetRow(int rowHandle)
@@ -131,11 +125,11 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public object GetRowCellValue(int rowHandle, string fieldName)
         {
-            GridColumn column = Columns[fieldName];
-            return column != null ? GetRowCellValue(rowHandle, column) : ReadField(GetRow(rowHandle), fieldName);
+            GridColumn column = Columns.Find(fieldName);
+            return column != null ? CellValue(rowHandle, column) : ReadField(GetRow(rowHandle), fieldName);
         }
 
-        public object GetRowCellValue(int rowHandle, GridColumn column)
+        internal object CellValue(int rowHandle, GridColumn column)
         {
             object row = GetRow(rowHandle);
             if (row == null)
@@ -150,11 +144,11 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public void SetRowCellValue(int rowHandle, string fieldName, object value)
         {
-            GridColumn column = Columns[fieldName] ?? new GridColumn { FieldName = fieldName };
-            SetRowCellValue(rowHandle, column, value);
+            GridColumn column = Columns.Find(fieldName) ?? new GridColumn { FieldName = fieldName };
+            SetCellValue(rowHandle, column, value);
         }
 
-        public void SetRowCellValue(int rowHandle, GridColumn column, object value)
+        internal void SetCellValue(int rowHandle, GridColumn column, object value)
         {
             object row = GetRow(rowHandle);
             if (row == null)
@@ -174,7 +168,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 values[column] = value;
             }
             grid?.InvalidateRow(rowHandle);
-            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, GetRowCellValue(rowHandle, column)));
+            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, CellValue(rowHandle, column)));
         }
 
         public int[] GetSelectedRows()
@@ -272,7 +266,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 GridColumn c = ColumnAt(e.ColumnIndex);
                 if (c == null)
                     return;
-                object value = GetRowCellValue(e.RowIndex, c);
+                object value = CellValue(e.RowIndex, c);
                 RepositoryItemCheckEdit check = c.ColumnEdit as RepositoryItemCheckEdit;
                 if (check != null)
                     e.Value = IsChecked(check, value);
@@ -283,7 +277,7 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 GridColumn c = ColumnAt(e.ColumnIndex);
                 if (c != null && CanEdit(c))
-                    SetRowCellValue(e.RowIndex, c, e.Value);
+                    SetCellValue(e.RowIndex, c, e.Value);
             };
             grid.DataError += (s, e) => { e.ThrowException = false; };
             grid.CellClick += (s, e) =>
@@ -339,9 +333,9 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (!CanEdit(c))
                 return;
-            object newValue = IsChecked(check, GetRowCellValue(rowHandle, c)) ? check.ValueUnchecked : check.ValueChecked;
+            object newValue = IsChecked(check, CellValue(rowHandle, c)) ? check.ValueUnchecked : check.ValueChecked;
             CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(rowHandle, c, newValue));
-            SetRowCellValue(rowHandle, c, newValue);
+            SetCellValue(rowHandle, c, newValue);
         }
 
         /// <summary>Opens the column's editor over the cell, as the in-place editor.</summary>
@@ -352,7 +346,7 @@ namespace DevExpress.XtraGrid.Views.Base
             if (r.IsEmpty)
                 return;
             BaseEdit editor = c.ColumnEdit.CreateEditor();
-            inplaceStart = GetRowCellValue(rowHandle, c);
+            inplaceStart = CellValue(rowHandle, c);
             editor.EditValue = inplaceStart;
             editor.Bounds = r;
             editor.EditValueChanged += delegate
@@ -376,7 +370,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 return;
             inplace = null;
             if (keep && CanEdit(inplaceColumn) && !Equals(editor.EditValue, inplaceStart) && inplaceRow < rows.Count)
-                SetRowCellValue(inplaceRow, inplaceColumn, editor.EditValue);
+                SetCellValue(inplaceRow, inplaceColumn, editor.EditValue);
             if (grid != null)
                 grid.Controls.Remove(editor);
             editor.Dispose();
@@ -453,15 +447,10 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class RowCellClickEventArgs : MouseEventArgs
     {
-        public RowCellClickEventArgs(MouseEventArgs e, int rowHandle, GridColumn column)
+        public RowCellClickEventArgs(MouseEventArgs e)
             : base(e.Button, e.Clicks, e.X, e.Y, e.Delta)
         {
-            RowHandle = rowHandle;
-            Column = column;
         }
-
-        public int RowHandle { get; private set; }
-        public GridColumn Column { get; private set; }
     }
 
     public delegate void RowCellClickEventHandler(object sender, RowCellClickEventArgs e);
@@ -500,9 +489,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (grid == null)
                 return info;
             DataGridView.HitTestInfo hit = grid.HitTest(pt.X, pt.Y);
-            info.RowHandle = hit.RowIndex >= 0 ? hit.RowIndex : GridControl.InvalidRowHandle;
-            info.Column = ColumnAt(hit.ColumnIndex);
-            info.InRowCell = hit.Type == DataGridViewHitTestType.Cell && hit.RowIndex >= 0;
             info.InRow = hit.RowIndex >= 0 && (hit.Type == DataGridViewHitTestType.Cell || hit.Type == DataGridViewHitTestType.RowHeader);
             return info;
         }
@@ -523,7 +509,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             grid.CellMouseClick += (s, e) =>
             {
                 if (e.RowIndex >= 0)
-                    RowCellClick?.Invoke(this, new RowCellClickEventArgs(e, e.RowIndex, ColumnAt(e.ColumnIndex)));
+                    RowCellClick?.Invoke(this, new RowCellClickEventArgs(e));
             };
             grid.DoubleClick += (s, e) => DoubleClick?.Invoke(this, e);
             grid.MouseDown += (s, e) => MouseDown?.Invoke(this, e);
@@ -533,19 +519,9 @@ namespace DevExpress.XtraGrid.Views.Grid
 
 namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 {
-    using DevExpress.XtraGrid.Columns;
-
     /// <summary>What lies under a point of a grid view.</summary>
     public class GridHitInfo
     {
-        public GridHitInfo()
-        {
-            RowHandle = GridControl.InvalidRowHandle;
-        }
-
         public bool InRow { get; internal set; }
-        public bool InRowCell { get; internal set; }
-        public int RowHandle { get; internal set; }
-        public GridColumn Column { get; internal set; }
     }
 }

@@ -22,7 +22,6 @@ namespace DevExpress.Utils
         public bool UseTextOptions { get; set; }
         public bool UseForeColor { get; set; }
         public bool UseBackColor { get; set; }
-        public bool UseFont { get; set; }
     }
 
     [TypeConverter(typeof(ExpandableObjectConverter))]
@@ -60,7 +59,6 @@ namespace DevExpress.Utils
         public FontStyle FontStyleDelta { get; set; }
         public LinearGradientMode GradientMode { get; set; }
         public Image Image { get; set; }
-        public Font Font { get; set; }
 
         public Color ForeColor
         {
@@ -77,7 +75,7 @@ namespace DevExpress.Utils
         /// <summary>The font to draw with: the given base font changed by the deltas.</summary>
         internal Font GetFont(Font baseFont)
         {
-            Font f = Font ?? baseFont;
+            Font f = baseFont;
             if (f == null || (FontSizeDelta == 0 && FontStyleDelta == FontStyle.Regular))
                 return f;
             return new Font(f.FontFamily, f.Size + FontSizeDelta, f.Style | FontStyleDelta);

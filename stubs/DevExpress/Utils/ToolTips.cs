@@ -40,11 +40,9 @@ namespace DevExpress.Utils
 
     public class KeyShortcut
     {
+        /// <summary>A key that would press the button; the plain editors take no shortcut.</summary>
         public KeyShortcut(Keys key)
         {
-            Key = key;
         }
-
-        public Keys Key { get; private set; }
     }
 }
