@@ -32,7 +32,7 @@ namespace WelraNor
             bool en = Form1.lan == 0;
             Text = en ? "Wavelength Calibration" : "波长校正";
             ClientSize = new Size(560, 420);
-            StartPosition = FormStartPosition.CenterParent;
+            StartPosition = FormStartPosition.CenterScreen;
             dgv_points.SetBounds(10, 10, 330, 400);
             dgv_points.Columns.Add("pixel", en ? "Pixel" : "像素");
             dgv_points.Columns.Add("wavenum", en ? "Raman Shift(cm-1)" : "拉曼位移(cm-1)");
