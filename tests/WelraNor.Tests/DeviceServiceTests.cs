@@ -3,17 +3,23 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using Common.Global;
-using Domain.Algorithm;
 using Domain.DataAccess;
 using Domain.Model;
 using Domain.Services;
-using Domain.Services.Impl;
-using Domain.Setting;
 using Spectrometer;
 using Xunit;
 
 namespace WelraNor.Tests
 {
+    /// <summary>
+    /// Runs alone, since it unplugs the process-wide simulated spectrometer.
+    /// </summary>
+    [CollectionDefinition("Spectrometer", DisableParallelization = true)]
+    public class SpectrometerCollection
+    {
+    }
+
+    [Collection("Spectrometer")]
     public class DeviceServiceTests
     {
         private readonly SpectrumRepository _repository;
@@ -21,11 +27,9 @@ namespace WelraNor.Tests
 
         public DeviceServiceTests()
         {
-            var db = LiteDatabaseHelper.GetLiteDatabase();
-            var settings = new SettingService(null, db);
-            _repository = new SpectrumRepository(new SpectrumDao(db, new ProbeParameterDao(db), new SpectrumDataDao(db)), null, new ActiveCurveService(settings));
-            var spectrumService = new SpectrumService(new ISmooth[0], new IDerivative[0], null, new SequenceNumberService(new SequenceNumberDao(db), null), settings, null);
-            _service = new DeviceService(new DeviceColService(null), _repository, spectrumService, new UserInfoDao(db, null), null);
+            _repository = DomainServices.Repository();
+            _service = new DeviceService(new DeviceColService(null), _repository, DomainServices.SpectrumService(),
+                new UserInfoDao(DomainServices.Db, null), null);
             Assert.True(_service.Open().Result.Item1);
         }
 
@@ -41,6 +45,24 @@ namespace WelraNor.Tests
             Assert.Equal("ATR3000", _service.Device.Model);
             Assert.Equal(2048, _service.Device.CcdDataPackSize);
             Assert.Equal(2048, _service.Device.RamanShift.Length);
+        }
+
+        [Fact]
+        public async Task UnpluggedDeviceIsClosedAndOpensAgainWhenBack()
+        {
+            SimulatedSpectrometer.Instance.Unplug();
+            try
+            {
+                Assert.False(_service.GetConnectStatus());
+                Assert.False(_service.IsDeviceOpen);
+                Assert.Equal(MessageManager.GetMessage("device_con_fail"), (await _service.Open()).Item2);
+            }
+            finally
+            {
+                SimulatedSpectrometer.Instance.PlugIn();
+            }
+            Assert.True((await _service.Open()).Item1);
+            Assert.True(_service.GetConnectStatus());
         }
 
         [Fact]
