@@ -71,7 +71,7 @@ namespace WelraNor
         {
             TextObj text = new TextObj("(" + row.X_Axis.ToString("f1") + " , " + row.Y_Axis.ToString("g7") + ")", row.X_Axis, row.Y_Axis,
                       CoordType.AxisXYScale, AlignH.Center, AlignV.Bottom);
-            text.ZOrder = ZOrder.F_TopMost;
+            text.ZOrder = ZOrder.A_InFront;
             text.FontSpec.Border.IsVisible = false;
             text.FontSpec.Fill.IsVisible = false;
             text.FontSpec.Angle = 90;

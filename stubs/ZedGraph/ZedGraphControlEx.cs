@@ -32,7 +32,13 @@ namespace ZedGraph
 
         public ZedGraphControlEx()
         {
+            base.GraphPane = new GraphPaneEx(base.GraphPane);
             ContextMenuBuilder += BuildContextMenu;
+        }
+
+        public new GraphPaneEx GraphPane
+        {
+            get { return (GraphPaneEx)base.GraphPane; }
         }
 
         public LanguageType SysLanuage { get; set; } = LanguageType.SimpleChinese;
