@@ -116,7 +116,7 @@ namespace DevExpress.XtraEditors
     /// <summary>A text editor with buttons on its right that raise ButtonClick.</summary>
     public class ButtonEdit : TextEdit
     {
-        private readonly FlowLayoutPanel buttonPanel = new FlowLayoutPanel();
+        private readonly Panel buttonPanel = new Panel();
 
         public ButtonEdit() : this(new RepositoryItemButtonEdit())
         {
@@ -125,10 +125,6 @@ namespace DevExpress.XtraEditors
         internal ButtonEdit(RepositoryItemButtonEdit item) : base(item)
         {
             buttonPanel.Dock = DockStyle.Right;
-            buttonPanel.AutoSize = true;
-            buttonPanel.AutoSizeMode = AutoSizeMode.GrowAndShrink;
-            buttonPanel.WrapContents = false;
-            buttonPanel.Margin = Padding.Empty;
             Controls.Add(buttonPanel);
             Box.BringToFront();
             CreateButtons();
@@ -153,6 +149,7 @@ namespace DevExpress.XtraEditors
             if (buttonPanel == null)
                 return;
             buttonPanel.Controls.Clear();
+            int width = 0;
             foreach (EditorButton eb in Properties.Buttons)
             {
                 if (!eb.Visible)
@@ -161,15 +158,16 @@ namespace DevExpress.XtraEditors
                 b.Text = eb.Image == null ? eb.DisplayText : string.Empty;
                 b.Image = eb.Image;
                 b.Enabled = eb.Enabled;
-                b.Margin = Padding.Empty;
                 b.FlatStyle = FlatStyle.Flat;
-                b.FlatAppearance.BorderSize = 0;
+                b.FlatAppearance.BorderColor = SystemColors.ControlDark;
                 b.Width = eb.Width > 0 ? eb.Width : Math.Max(20, TextRenderer.MeasureText(b.Text, Font).Width + 8);
-                b.Height = Box.PreferredHeight;
-                b.Tag = eb;
+                b.Dock = DockStyle.Left;
                 b.Click += delegate { PressButton(eb); };
                 buttonPanel.Controls.Add(b);
+                b.BringToFront();
+                width += b.Width;
             }
+            buttonPanel.Width = width;
         }
 
         private void PressButton(EditorButton button)
@@ -191,7 +189,6 @@ namespace DevExpress.XtraEditors
 
         internal SpinEdit(RepositoryItemSpinEdit item) : base(item)
         {
-            spin.TextAlign = HorizontalAlignment.Right;
             spin.ValueChanged += delegate
             {
                 if (!Showing)

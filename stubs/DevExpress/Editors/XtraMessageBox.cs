@@ -55,11 +55,7 @@ namespace DevExpress.XtraEditors
                 form.MaximizeBox = false;
                 form.ShowInTaskbar = false;
                 form.StartPosition = Form.ActiveForm != null ? FormStartPosition.CenterParent : FormStartPosition.CenterScreen;
-                form.AutoSize = true;
-                form.AutoSizeMode = AutoSizeMode.GrowAndShrink;
-                form.Padding = new Padding(12);
-
-                TableLayoutPanel table = new TableLayoutPanel { AutoSize = true, ColumnCount = 1, RowCount = 2 };
+                TableLayoutPanel table = new TableLayoutPanel { AutoSize = true, ColumnCount = 1, RowCount = 2, Location = new Point(12, 12) };
                 table.Controls.Add(content, 0, 0);
                 FlowLayoutPanel buttonRow = new FlowLayoutPanel { AutoSize = true, FlowDirection = FlowDirection.RightToLeft, Dock = DockStyle.Fill };
                 List<Button> created = new List<Button>();
@@ -70,6 +66,8 @@ namespace DevExpress.XtraEditors
                     buttonRow.Controls.Add(created[i]);
                 table.Controls.Add(buttonRow, 0, 1);
                 form.Controls.Add(table);
+                Size size = table.PreferredSize;
+                form.ClientSize = new Size(Math.Max(size.Width, 200) + 24, size.Height + 24);
 
                 int def = defaultButton == MessageBoxDefaultButton.Button2 ? 1 : defaultButton == MessageBoxDefaultButton.Button3 ? 2 : 0;
                 Button accept = created[Math.Min(def, created.Count - 1)];
@@ -79,8 +77,9 @@ namespace DevExpress.XtraEditors
                 if (cancel != null || created.Count == 1)
                     form.CancelButton = cancel ?? created[0];
                 DialogResult result = form.ShowDialog(Form.ActiveForm);
-                if (result == DialogResult.Cancel && cancel == null && created.Count > 1)
-                    result = created[created.Count - 1].DialogResult;
+                // Closed by its frame: the answer of the cancelling button, else of the last one.
+                if (result == DialogResult.Cancel && !created.Exists(b => b.DialogResult == DialogResult.Cancel))
+                    result = (cancel ?? created[created.Count - 1]).DialogResult;
                 return result;
             }
         }

@@ -115,6 +115,11 @@ namespace DevExpress.XtraGrid.Columns
 
         public int MinWidth { get; set; }
 
+        internal void KeepWidth(int value)
+        {
+            width = value;
+        }
+
         public RepositoryItem ColumnEdit
         {
             get { return columnEdit; }

@@ -80,6 +80,7 @@ namespace DevExpress.XtraGrid.Views.Base
         private int inplaceRow;
         private GridColumn inplaceColumn;
         private object inplaceStart;
+        internal bool rebuilding;
 
         public ColumnView()
         {
@@ -218,8 +219,21 @@ namespace DevExpress.XtraGrid.Views.Base
 
         internal virtual void OnColumnsChanged()
         {
-            if (grid == null)
+            if (grid == null || rebuilding)
                 return;
+            rebuilding = true;
+            try
+            {
+                BuildColumns();
+            }
+            finally
+            {
+                rebuilding = false;
+            }
+        }
+
+        private void BuildColumns()
+        {
             CloseEditor(false);
             shown = OrderColumns(Columns.Where(c => c.Visible).OrderBy(c => c.SortKey).ToList());
             grid.Columns.Clear();
@@ -297,9 +311,10 @@ namespace DevExpress.XtraGrid.Views.Base
             grid.Scroll += delegate { CloseEditor(true); };
             grid.ColumnWidthChanged += (s, e) =>
             {
-                GridColumn c = ColumnAt(e.Column.Index);
+                // A width the user dragged stays when the columns are built again.
+                GridColumn c = rebuilding ? null : ColumnAt(e.Column.Index);
                 if (c != null)
-                    c.Width = e.Column.Width;
+                    c.KeepWidth(e.Column.Width);
             };
             OnColumnsChanged();
         }
@@ -499,7 +514,21 @@ namespace DevExpress.XtraGrid.Views.Grid
             grid.RowHeadersVisible = true;
             if (IndicatorWidth > 0)
                 grid.RowHeadersWidth = Math.Max(IndicatorWidth, 4);
-            grid.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+            FitColumns();
+        }
+
+        /// <summary>With ColumnAutoWidth, the columns share the grid's width in proportion to their widths.</summary>
+        private void FitColumns()
+        {
+            if (grid == null || !OptionsView.ColumnAutoWidth || grid.ColumnCount != ShownColumns.Count || grid.ColumnCount == 0)
+                return;
+            int available = grid.ClientSize.Width - (grid.RowHeadersVisible ? grid.RowHeadersWidth : 0) - SystemInformation.VerticalScrollBarWidth - 2;
+            int total = ShownColumns.Sum(c => Math.Max(c.Width, 1));
+            bool was = rebuilding;
+            rebuilding = true;
+            for (int i = 0; i < grid.ColumnCount; i++)
+                grid.Columns[i].Width = Math.Max(Math.Max(ShownColumns[i].MinWidth, 20), Math.Max(ShownColumns[i].Width, 1) * available / total);
+            rebuilding = was;
         }
 
         internal override void Attach(DataGridView grid)
@@ -513,6 +542,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             };
             grid.DoubleClick += (s, e) => DoubleClick?.Invoke(this, e);
             grid.MouseDown += (s, e) => MouseDown?.Invoke(this, e);
+            grid.Resize += (s, e) => FitColumns();
         }
     }
 }

@@ -207,6 +207,9 @@ namespace DevExpress.XtraReports.UI
                 form.Controls.Add(scroll);
                 form.Controls.Add(bar);
                 form.Text = "Print Preview";
+                Rectangle screen = Screen.PrimaryScreen.WorkingArea;
+                form.StartPosition = FormStartPosition.CenterScreen;
+                form.Size = new Size(Math.Min(page.Width + 60, screen.Width), screen.Height);
                 form.WindowState = FormWindowState.Maximized;
                 form.ShowDialog();
             }
