@@ -52,16 +52,17 @@ namespace Domain.Services
             {
                 if (!value)
                 {
+                    // The device stays known without its connection, so reopening it keeps its calibration.
                     Packet?.Serial_Port_Close();
-                    _deviceColService.Remove();
+                    _deviceColService.Add(new DeviceColItem { Device = Device });
                 }
             }
         }
 
         /// <summary>
         /// Finds the spectrometer on USB, reads its module number (model in the first seven
-        /// characters) and builds its Raman shift axis; a calibration of the device opened before
-        /// is kept.
+        /// characters) and builds its Raman shift axis; the same device opened again keeps its
+        /// calibration.
         /// </summary>
         public Task<Tuple<bool, string>> Open()
         {
@@ -86,7 +87,8 @@ namespace Domain.Services
                 var device = new Device { SN = moduleSn, Model = moduleSn.Substring(0, 7) };
                 device.CcdDataPackSize = PixelCount(device.Model);
                 device.ATP6500Cool = device.Model == "ATR6500" || device.Model == "ATP6500";
-                device.CalibrationCoeff = _deviceColService.GetDevice()?.CalibrationCoeff ?? DefaultCoeff(device.CcdDataPackSize);
+                var known = _deviceColService.GetDevice();
+                device.CalibrationCoeff = (known?.SN == moduleSn ? known.CalibrationCoeff : null) ?? DefaultCoeff(device.CcdDataPackSize);
                 device.RamanShift = Enumerable.Range(0, device.CcdDataPackSize).Select(i => device.CalibrationCoeff.RamanShift(i)).ToArray();
                 _deviceColService.Add(new DeviceColItem { DataPacketedService = packet, Device = device });
                 return Tuple.Create(true, MessageManager.GetMessage("success"));
@@ -117,6 +119,7 @@ namespace Domain.Services
         public Task<bool> Close()
         {
             IsDeviceOpen = false;
+            _deviceColService.Remove();
             return Task.FromResult(true);
         }
 
