@@ -17,6 +17,8 @@ namespace WelraNor.Common.Bootstrap
         public static void Bootstrap()
         {
             Container = new Container();
+            // The forms are resolved without registrations (SimpleInjector 5 no longer does this by default).
+            Container.Options.ResolveUnregisteredConcreteTypes = true;
             Regist();
         }
 
