@@ -34,6 +34,8 @@ namespace ZedGraph
         {
             base.GraphPane = new GraphPaneEx(base.GraphPane);
             ContextMenuBuilder += BuildContextMenu;
+            // Runs after the package's own Opening handler, which has called BuildContextMenu.
+            ContextMenuStrip.Opening += (s, e) => e.Cancel |= X_Axis_IsMouseIn || Y_Axis_IsMouseIn;
         }
 
         public new GraphPaneEx GraphPane
@@ -157,7 +159,7 @@ namespace ZedGraph
 
         /// <summary>
         /// Names the package's menu items in SysLanuage, adds the curve-symbol switch, and hands
-        /// every click on to ToolStripMenuIteClick. Over an axis the menu stays empty, so only the
+        /// every click on to ToolStripMenuIteClick. Over an axis the menu does not open, so only the
         /// program's own axis menu opens there.
         /// </summary>
         private void BuildContextMenu(ZedGraphControl sender, ContextMenuStrip menuStrip, Point mousePt, ContextMenuObjectState objState)
@@ -165,7 +167,6 @@ namespace ZedGraph
             _mousePt = mousePt;
             if (X_Axis_IsMouseIn || Y_Axis_IsMouseIn)
             {
-                menuStrip.Items.Clear();
                 return;
             }
             ToolStripMenuItem shapeItem = new ToolStripMenuItem();
