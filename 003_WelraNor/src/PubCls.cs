@@ -429,7 +429,7 @@ namespace WelraNor
         /// <returns></returns>
         public static List<EditItem> GetProbeModeEnumObjList()
         {
-            // The list holds Quick, Precise and HightPrecise in that order; Unknown is left out,
+            // The list holds Quick, Precision and HighPrecision in that order; Unknown is left out,
             // so it cannot be chosen. Each Value is the enum's integer written as a string.
             List<EditItem> _editItemlist = new List<EditItem>();
 
