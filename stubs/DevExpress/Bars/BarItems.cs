@@ -315,7 +315,9 @@ namespace DevExpress.XtraBars
 
         internal override ToolStripItem CreateMenuView(BarItemLink link)
         {
-            return new ToolStripControlHost(BarViews.CreateEditView(this)) { Margin = new Padding(2) };
+            ToolStripControlHost host = new ToolStripControlHost(BarViews.CreateEditView(this)) { Margin = new Padding(2) };
+            BarViews.Bind(this, host, delegate { host.Available = Shown; });
+            return host;
         }
 
         /// <summary>A new editor from Edit showing EditValue, whose entries go back to the item.</summary>

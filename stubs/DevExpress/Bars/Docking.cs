@@ -344,6 +344,8 @@ namespace DevExpress.XtraBars.Docking
             {
                 ReturnHome(m);
                 base.Dock = ToDockStyle(dock);
+                if (dock == DockingStyle.Fill)
+                    BringToFront();
                 Visible = true;
             }
             else if (floatForm != null && Parent == floatForm)
@@ -470,17 +472,22 @@ namespace DevExpress.XtraBars.Docking
             floatForm.Activate();
         }
 
-        /// <summary>A panel holding other panels shows only while one of them is docked in it.</summary>
+        /// <summary>
+        /// A panel holding other panels shows only while one of them is docked in it; a single
+        /// one left fills it.
+        /// </summary>
         private void UpdateContainer()
         {
-            bool any = false;
+            List<DockPanel> docked = new List<DockPanel>();
             foreach (Control control in Controls)
             {
                 DockPanel child = control as DockPanel;
                 if (child != null && child.visibility == DockVisibility.Visible && child.dock != DockingStyle.Float)
-                    any = true;
+                    docked.Add(child);
             }
-            Visible = any && visibility == DockVisibility.Visible;
+            foreach (DockPanel child in docked)
+                ((Control)child).Dock = docked.Count == 1 ? DockStyle.Fill : ToDockStyle(child.dock);
+            Visible = docked.Count > 0 && visibility == DockVisibility.Visible;
         }
 
         protected override void OnTextChanged(EventArgs e)

@@ -106,7 +106,7 @@ namespace DevExpress.XtraBars.Ribbon
             Manager = new BarManager(this);
             Toolbar = new RibbonQuickAccessToolbar();
             ExpandCollapseItem = new BarButtonItem();
-            tabs = new ToolStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden };
+            tabs = new ToolStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden, ShowItemToolTips = false };
             content = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false, AutoScroll = true };
             Controls.Add(content);
             Controls.Add(tabs);
