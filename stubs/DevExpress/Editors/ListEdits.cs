@@ -240,8 +240,10 @@ namespace DevExpress.XtraEditors
             int rows = Math.Max(1, (count + cols - 1) / cols);
             table.ColumnCount = cols;
             table.RowCount = rows;
+            // Flow lays the items out at their own widths; otherwise the columns share the width.
+            bool flow = Properties.ItemsLayout == RadioGroupItemsLayout.Flow;
             for (int c = 0; c < cols; c++)
-                table.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100f / cols));
+                table.ColumnStyles.Add(flow ? new ColumnStyle(SizeType.AutoSize) : new ColumnStyle(SizeType.Percent, 100f / cols));
             for (int r = 0; r < rows; r++)
                 table.RowStyles.Add(new RowStyle(SizeType.Percent, 100f / rows));
             for (int i = 0; i < count; i++)
@@ -250,7 +252,9 @@ namespace DevExpress.XtraEditors
                 RadioButton rb = new RadioButton();
                 rb.Text = item.Description;
                 rb.AutoCheck = false;
-                rb.Dock = DockStyle.Fill;
+                rb.AutoSize = flow;
+                rb.Dock = flow ? DockStyle.None : DockStyle.Fill;
+                rb.Anchor = AnchorStyles.Left;
                 rb.Margin = new Padding(2, 0, 2, 0);
                 rb.Enabled = !Properties.ReadOnly;
                 rb.Click += delegate { EditValue = item.Value; };

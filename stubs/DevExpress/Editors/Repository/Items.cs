@@ -244,7 +244,13 @@ namespace DevExpress.XtraEditors.Repository
             set { columns = value; OnPropertiesChanged(); }
         }
 
-        public RadioGroupItemsLayout ItemsLayout { get; set; }
+        private RadioGroupItemsLayout itemsLayout;
+
+        public RadioGroupItemsLayout ItemsLayout
+        {
+            get { return itemsLayout; }
+            set { itemsLayout = value; OnPropertiesChanged(); }
+        }
 
         public bool AllowMouseWheel { get; set; }
 
