@@ -14,8 +14,8 @@ namespace WelraNor.Tests
         {
             var spectrum = DomainServices.NewSpectrum(1, 4, 1, 4, 1);
             var service = DomainServices.SpectrumService();
-            service.Smooth(new[] { spectrum }, YAxisUnit.SubtractedDark, new SmoothCommand { Type = SmoothType.boxcar, BoxcarWinSize = 3 });
-            service.Normalize(new[] { spectrum }, YAxisUnit.SubtractedDark);
+            service.Smooth(new[] { spectrum }, YAxisUnit.DarkSubtracted, new SmoothCommand { Type = SmoothType.Boxcar, BoxcarWinSize = 3 });
+            service.Normalize(new[] { spectrum }, YAxisUnit.DarkSubtracted);
             DomainServices.SpectrumDao().Add(spectrum);
 
             var read = DomainServices.SpectrumDao().Get(spectrum.SpectrumId);

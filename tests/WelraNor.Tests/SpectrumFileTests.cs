@@ -46,7 +46,7 @@ namespace WelraNor.Tests
             var files = DomainServices.FileService();
             var id = files.Open(new[] { path }).Single().SpectrumId;
             var spectrum = DomainServices.Repository().Get(id);
-            DomainServices.SpectrumService().Normalize(new[] { spectrum }, YAxisUnit.SubtractedDark);
+            DomainServices.SpectrumService().Normalize(new[] { spectrum }, YAxisUnit.DarkSubtracted);
 
             var saved = files.Save(new[] { "txt", "csv" }.Select(ext => new SaveFileParam { Directory = _dir, FileName = "saved", FileExt = ext, SpectrumId = id }).ToList());
             var reopened = files.Open(new[] { "saved.txt", "saved.csv" }.Select(f => Path.Combine(_dir, f)).ToList()).ToList();

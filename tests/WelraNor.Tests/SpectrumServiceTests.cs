@@ -29,10 +29,10 @@ namespace WelraNor.Tests
             var spectrum = DomainServices.NewSpectrum(input);
             var right = DomainServices.NewSpectrum(input.Select(x => 2.0).ToArray());
             var spectrums = new[] { spectrum };
-            var unit = YAxisUnit.SubtractedDark;
+            var unit = YAxisUnit.DarkSubtracted;
             switch (op)
             {
-                case "boxcar": _service.Smooth(spectrums, unit, new SmoothCommand { Type = SmoothType.boxcar, BoxcarWinSize = 3 }); break;
+                case "boxcar": _service.Smooth(spectrums, unit, new SmoothCommand { Type = SmoothType.Boxcar, BoxcarWinSize = 3 }); break;
                 case "sg": _service.Smooth(spectrums, unit, new SmoothCommand { Type = SmoothType.SavitzkyGolay, SavitzkyGolayIterator = 1 }); break;
                 case "first": _service.Derivative(spectrums, unit, new DerivativeCommand()); break;
                 case "second": _service.Derivative(spectrums, unit, new DerivativeCommand { Order = 2 }); break;
@@ -59,12 +59,12 @@ namespace WelraNor.Tests
             var input = Enumerable.Range(0, 40).Select(i => 100 + 0.05 * (i - 20) * (i - 20) + (i == 20 ? 50 : 0)).ToArray();
             var spectrum = DomainServices.NewSpectrum(input);
 
-            _service.BaselineCorrect(new[] { spectrum }, 0, YAxisUnit.SubtractedDark);
+            _service.BaselineCorrect(new[] { spectrum }, 0, YAxisUnit.DarkSubtracted);
             var corrected = spectrum.SpectrumData.ProcessedData.DarkSubtracted;
 
             Assert.InRange(corrected[20], 49, 51);
             Assert.All(corrected.Where((x, i) => i != 20), x => Assert.InRange(x, -2, 2));
-            _service.UndoProcess(new[] { spectrum }, YAxisUnit.SubtractedDark);
+            _service.UndoProcess(new[] { spectrum }, YAxisUnit.DarkSubtracted);
             Assert.Equal(input, spectrum.SpectrumData.ProcessedData.DarkSubtracted);
         }
 
@@ -75,7 +75,7 @@ namespace WelraNor.Tests
             var spectrums = new[] { spectrum };
 
             _service.AddConstant(spectrum, YAxisUnit.Raw, 1);
-            _service.UndoProcess(spectrums, YAxisUnit.SubtractedDark);
+            _service.UndoProcess(spectrums, YAxisUnit.DarkSubtracted);
             var data = spectrum.SpectrumData;
 
             Assert.Equal(new[] { 2.0, 3 }, data.ProcessedData.Raw);
@@ -90,7 +90,7 @@ namespace WelraNor.Tests
         {
             var spectrum = DomainServices.NewSpectrum(1, 2);
 
-            Assert.Throws<ArgumentException>(() => _service.DivideSpectrum(spectrum, DomainServices.NewSpectrum(1, 0), YAxisUnit.SubtractedDark));
+            Assert.Throws<ArgumentException>(() => _service.DivideSpectrum(spectrum, DomainServices.NewSpectrum(1, 0), YAxisUnit.DarkSubtracted));
             Assert.False(spectrum.SpectrumData.IsProcessed);
             Assert.Empty(spectrum.SpectrumData.DarkSubtractedTrace);
             Assert.Empty(spectrum.SpectrumData.DarkSubtractedPretreat);
@@ -101,9 +101,9 @@ namespace WelraNor.Tests
         {
             var spectrum = DomainServices.NewSpectrum(1, 4, 1, 4, 1, 4, 1, 4, 1);
             var spectrums = new[] { spectrum };
-            _service.Smooth(spectrums, YAxisUnit.SubtractedDark, new SmoothCommand { Type = SmoothType.boxcar, BoxcarWinSize = 3 });
-            _service.BaselineCorrect(spectrums, 0, YAxisUnit.SubtractedDark);
-            _service.Normalize(spectrums, YAxisUnit.SubtractedDark);
+            _service.Smooth(spectrums, YAxisUnit.DarkSubtracted, new SmoothCommand { Type = SmoothType.Boxcar, BoxcarWinSize = 3 });
+            _service.BaselineCorrect(spectrums, 0, YAxisUnit.DarkSubtracted);
+            _service.Normalize(spectrums, YAxisUnit.DarkSubtracted);
 
             _service.ReProcess(spectrums);
             var data = spectrum.SpectrumData;

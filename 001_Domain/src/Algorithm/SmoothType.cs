@@ -5,7 +5,7 @@ namespace Domain.Algorithm
     /// </summary>
     public enum SmoothType
     {
-        boxcar,
+        Boxcar,
         SavitzkyGolay,
     }
 }

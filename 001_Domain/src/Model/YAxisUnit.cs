@@ -7,6 +7,6 @@ namespace Domain.Model
     {
         Raw,
         Dark,
-        SubtractedDark
+        DarkSubtracted
     }
 }

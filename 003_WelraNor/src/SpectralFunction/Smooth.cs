@@ -68,7 +68,7 @@ namespace WelraNor.SpectralFunction
         private SmoothCommand CreateCommand()
         {
             // Starts as boxcar so only the Savitzky-Golay branch has to change the type.
-            SmoothCommand result = new SmoothCommand { Type = SmoothType.boxcar };
+            SmoothCommand result = new SmoothCommand { Type = SmoothType.Boxcar };
 
             if (radBoxcar.Checked)
             {

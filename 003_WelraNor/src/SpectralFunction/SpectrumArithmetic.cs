@@ -114,7 +114,7 @@ namespace WelraNor.SpectralFunction
                 case Domain.Model.YAxisUnit.Dark:
                     sourceData = right.SpectrumData.Dark;
                     break;
-                case Domain.Model.YAxisUnit.SubtractedDark:
+                case Domain.Model.YAxisUnit.DarkSubtracted:
                     sourceData = right.SpectrumData.DarkSubtracted;
                     break;
                 default:

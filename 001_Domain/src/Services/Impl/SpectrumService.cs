@@ -69,7 +69,7 @@ namespace Domain.Services.Impl
 
         public void Smooth(IEnumerable<Spectrum> spectrums, YAxisUnit yUnit, SmoothCommand cmd)
         {
-            var param = cmd.Type == SmoothType.boxcar ? cmd.BoxcarWinSize : cmd.SavitzkyGolayIterator;
+            var param = cmd.Type == SmoothType.Boxcar ? cmd.BoxcarWinSize : cmd.SavitzkyGolayIterator;
             var smooth = GetSmooth(cmd);
             foreach (var spectrum in spectrums)
             {
@@ -79,7 +79,7 @@ namespace Domain.Services.Impl
 
         private ISmooth GetSmooth(SmoothCommand cmd)
         {
-            if (cmd.Type == SmoothType.boxcar)
+            if (cmd.Type == SmoothType.Boxcar)
             {
                 var boxcar = _smooths.OfType<BoxcarSmooth>().First();
                 boxcar.WinSize = cmd.BoxcarWinSize;
@@ -158,7 +158,7 @@ namespace Domain.Services.Impl
                     continue;
                 }
                 SetProcessed(data, yUnit, trace.Pop());
-                if (yUnit == YAxisUnit.SubtractedDark && data.DarkSubtractedPretreat.Count > 0)
+                if (yUnit == YAxisUnit.DarkSubtracted && data.DarkSubtractedPretreat.Count > 0)
                 {
                     data.DarkSubtractedPretreat.Pop();
                 }
@@ -197,16 +197,16 @@ namespace Domain.Services.Impl
                 var parts = step.Param.Split(':');
                 var type = (SmoothType)Enum.Parse(typeof(SmoothType), parts[0]);
                 int value = int.Parse(parts[1]);
-                Smooth(spectrums, YAxisUnit.SubtractedDark, new SmoothCommand { Type = type, BoxcarWinSize = value, SavitzkyGolayIterator = value });
+                Smooth(spectrums, YAxisUnit.DarkSubtracted, new SmoothCommand { Type = type, BoxcarWinSize = value, SavitzkyGolayIterator = value });
             }
             else if (step.Method == PretreatMethod.Normalize)
             {
-                Normalize(spectrums, YAxisUnit.SubtractedDark);
+                Normalize(spectrums, YAxisUnit.DarkSubtracted);
             }
             else
             {
                 var type = (DerivativeType)Enum.Parse(typeof(DerivativeType), step.Param);
-                Derivative(spectrums, YAxisUnit.SubtractedDark, new DerivativeCommand { Type = type, Order = step.Method == PretreatMethod.SecondDerivative ? 2 : 1 });
+                Derivative(spectrums, YAxisUnit.DarkSubtracted, new DerivativeCommand { Type = type, Order = step.Method == PretreatMethod.SecondDerivative ? 2 : 1 });
             }
         }
 
@@ -252,7 +252,7 @@ namespace Domain.Services.Impl
             data.IsProcessed = true;
             Trace(data, yUnit).Push(prior);
             SetProcessed(data, yUnit, result);
-            if (yUnit == YAxisUnit.SubtractedDark)
+            if (yUnit == YAxisUnit.DarkSubtracted)
             {
                 data.DarkSubtractedPretreat.Push(new Pretreat { Index = data.DarkSubtractedPretreat.Count, Method = method, Param = param });
             }
