@@ -24,7 +24,7 @@ namespace WelraNor.Tests
             Assert.Equal(spectrum.SpectrumData.Raw, read.SpectrumData.Raw);
             Assert.Equal(spectrum.SpectrumData.ProcessedData.DarkSubtracted, read.SpectrumData.ProcessedData.DarkSubtracted);
             Assert.Equal(new[] { "Smooth", "Normalize" }, read.SpectrumData.DarkSubtractedPretreat.Reverse().Select(x => x.Method.ToString()));
-            Assert.Equal("boxcar:3", read.SpectrumData.DarkSubtractedPretreat.Last().Param);
+            Assert.Equal("Boxcar:3", read.SpectrumData.DarkSubtractedPretreat.Last().Param);
         }
 
         [Fact]
