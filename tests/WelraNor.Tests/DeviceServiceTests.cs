@@ -22,14 +22,13 @@ namespace WelraNor.Tests
     [Collection("Spectrometer")]
     public class DeviceServiceTests
     {
-        private readonly SpectrumRepository _repository;
+        private readonly ISpectrumRepository _repository;
         private readonly IDeviceService _service;
 
         public DeviceServiceTests()
         {
             _repository = DomainServices.Repository();
-            _service = new DeviceService(new DeviceColService(null), _repository, DomainServices.SpectrumService(),
-                new UserInfoDao(DomainServices.Db, null), null);
+            _service = DomainServices.Get<IDeviceService>();
             Assert.True(_service.Open().Result.Item1);
         }
 
@@ -88,6 +87,12 @@ namespace WelraNor.Tests
         [Fact]
         public async Task QuickProbeNeedsTheDarkThatProbeDarkTakes()
         {
+            // A connection made afresh holds no dark.
+            SimulatedSpectrometer.Instance.Unplug();
+            _service.GetConnectStatus();
+            SimulatedSpectrometer.Instance.PlugIn();
+            Assert.True((await _service.Open()).Item1);
+
             var quick = await _service.Probe(Param(ProbeMode.Quick), null);
             Assert.Equal(MessageManager.GetMessage("rapid_no_dark"), quick.Item2);
 

@@ -7,41 +7,53 @@ using Domain.Setting;
 using LiteDB;
 using System;
 using System.Linq;
+using SimpleInjector;
+using WelraNor.Common.Bootstrap;
 using WelraNor.Common.Logger;
 
 namespace WelraNor.Tests
 {
     /// <summary>
-    /// Builds the domain services with the constructors the container calls, over the program's
-    /// one LiteDB file (shared by all tests, so never assumed empty).
+    /// The domain services as the program's container builds them, over the program's one LiteDB
+    /// file (shared by all tests, so never assumed empty).
     /// </summary>
     internal static class DomainServices
     {
-        public static LiteDatabase Db => LiteDatabaseHelper.GetLiteDatabase();
+        private static readonly object S_LOCKPAD = new object();
+
+        /// <summary>
+        /// The container, bootstrapped once for all tests as Program.Main does.
+        /// </summary>
+        public static Container Container
+        {
+            get
+            {
+                lock (S_LOCKPAD)
+                {
+                    if (Injector.Container == null)
+                    {
+                        Injector.Bootstrap();
+                    }
+                    return Injector.Container;
+                }
+            }
+        }
+
+        public static T Get<T>() where T : class => Container.GetInstance<T>();
+
+        public static LiteDatabase Db => Get<LiteDatabase>();
 
         public static ILogger Logger => new Logger<SpectrumService>();
 
-        public static SettingService Setting() => new SettingService(Logger, Db);
+        public static SettingService Setting() => Get<SettingService>();
 
-        public static SpectrumDao SpectrumDao() => new SpectrumDao(Db, new ProbeParameterDao(Db), new SpectrumDataDao(Db));
+        public static ISpectrumDao SpectrumDao() => Get<ISpectrumDao>();
 
-        public static SpectrumService SpectrumService() => new SpectrumService(
-            new ISmooth[] { new BoxcarSmooth(), new SavitzkyGolaySmooth() },
-            new IDerivative[] { new DifferentialDerivative(), new PointDiffDerivative(), new SavitzkyGolayDerivative() },
-            new MaxNormalize(), new SequenceNumberService(new SequenceNumberDao(Db), Logger), Setting(), Logger);
+        public static ISpectrumService SpectrumService() => Get<ISpectrumService>();
 
-        public static SpectrumRepository Repository() => new SpectrumRepository(SpectrumDao(), Logger, new ActiveCurveService(Setting()));
+        public static ISpectrumRepository Repository() => Get<ISpectrumRepository>();
 
-        public static SpectrumFileService FileService()
-        {
-            var repository = Repository();
-            var service = SpectrumService();
-            return new SpectrumFileService(new SaveProviderFactory(new IFileSaveProvider[]
-            {
-                new AndroidTxtFileProvider(service, repository, Logger), new CsvFileProvider(repository, service, Logger),
-                new TxtFileCompatibleProvider(service, repository, Logger), new TxtFileProvider(repository, service, Logger),
-            }));
-        }
+        public static ISpectrumFileService FileService() => Get<ISpectrumFileService>();
 
         /// <summary>
         /// An unprocessed spectrum with a zero dark series, so the dark-subtracted series equals raw.

@@ -1,5 +1,6 @@
 using Domain.Algorithm;
 using Domain.Model;
+using Domain.Services;
 using Domain.Services.Impl;
 using System;
 using System.Linq;
@@ -10,7 +11,7 @@ namespace WelraNor.Tests
 {
     public class SpectrumServiceTests
     {
-        private readonly SpectrumService _service = DomainServices.SpectrumService();
+        private readonly ISpectrumService _service = DomainServices.SpectrumService();
 
         [Theory]
         [InlineData("boxcar", PretreatMethod.Smooth, new[] { 1.0, 4, 1, 4, 1 }, new[] { 2.5, 2, 3, 2, 2.5 })]
