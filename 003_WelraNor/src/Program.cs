@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.LookAndFeel;
@@ -24,6 +25,10 @@ namespace WelraNor
         // 同步Mutex
         private static Mutex mutex =
             new Mutex(true, "{8F6F0AC4-B9A1-45fd-A8CF-72F04E6BDE8F}");
+        // Mono keeps a named mutex inside its process, so a lock on a file beside the program
+        // refuses a second copy there as well.
+        private static FileStream instanceLock =
+            new FileStream(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WelraNor.lock"), FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
 
 
         /// <summary>
@@ -69,7 +74,7 @@ namespace WelraNor
                 Localizer.Active = Injector.Container.GetInstance<DevexpressLocalize>();
 
                 // 防止重复启动
-                if (!mutex.WaitOne(TimeSpan.Zero, true))
+                if (!mutex.WaitOne(TimeSpan.Zero, true) || !LockInstance())
                 {
                     // Another running copy holds the named mutex. This check comes after skin and
                     // container setup, so a second copy does that work before it exits.
@@ -89,5 +94,17 @@ namespace WelraNor
             }
         }
 
+        private static bool LockInstance()
+        {
+            try
+            {
+                instanceLock.Lock(0, 1);
+                return true;
+            }
+            catch (IOException)
+            {
+                return false;
+            }
+        }
     }
 }
