@@ -195,6 +195,8 @@ namespace DevExpress.XtraGrid.Views.Base
             rows = ListBindingHelper.GetList(DataSource) as IList ?? new object[0];
             if (grid == null || grid.ColumnCount == 0)
                 return;
+            if (grid.IsCurrentCellInEditMode)
+                grid.EndEdit();
             if (grid.RowCount != rows.Count)
             {
                 grid.RowCount = 0;
@@ -290,8 +292,15 @@ namespace DevExpress.XtraGrid.Views.Base
             grid.CellValuePushed += (s, e) =>
             {
                 GridColumn c = ColumnAt(e.ColumnIndex);
-                if (c != null && CanEdit(c))
-                    SetCellValue(e.RowIndex, c, e.Value);
+                try
+                {
+                    if (c != null && CanEdit(c))
+                        SetCellValue(e.RowIndex, c, e.Value);
+                }
+                catch (Exception)
+                {
+                    // A text the field's type cannot take leaves the value as it was.
+                }
             };
             grid.DataError += (s, e) => { e.ThrowException = false; };
             grid.CellClick += (s, e) =>
