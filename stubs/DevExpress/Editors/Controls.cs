@@ -8,26 +8,26 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraEditors
 {
-    public enum ImageLocation { Default, TopCenter, TopLeft, TopRight, MiddleCenter, MiddleLeft, MiddleRight, BottomCenter, BottomLeft, BottomRight }
+    public enum ImageLocation { Default, MiddleCenter }
 
-    public enum NavigatorButtonsTextLocation { None, Center, Begin, End }
+    public enum NavigatorButtonsTextLocation { None, Center }
 
-    public enum RadioGroupItemsLayout { Default, Column, Flow }
+    public enum RadioGroupItemsLayout { Default, Flow }
 
     public enum FormShowMode { Default, AfterInitialization }
 }
 
 namespace DevExpress.XtraEditors.Controls
 {
-    public enum ButtonPredefines { Glyph, Close, Right, Left, Up, Down, Ellipsis, Combo, SpinUp, SpinDown, SpinRight, SpinLeft, OK, Delete, Undo, Redo, Search, Clear, Separator, Plus, Minus, DropDown }
+    public enum ButtonPredefines { Glyph, Ellipsis, Combo, OK }
 
-    public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
+    public enum BorderStyles { Default, NoBorder, Simple, UltraFlat }
 
     public enum CheckStyles { Standard, Radio }
 
-    public enum StyleIndeterminate { Unchecked, Grayed, Inactive }
+    public enum StyleIndeterminate { Unchecked }
 
-    public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
+    public enum TextEditStyles { Standard, DisableTextEditor }
 
     /// <summary>A button on the right of a button editor.</summary>
     public class EditorButton
@@ -70,17 +70,8 @@ namespace DevExpress.XtraEditors.Controls
                 switch (Kind)
                 {
                     case ButtonPredefines.Glyph: return Caption ?? string.Empty;
-                    case ButtonPredefines.Close: return "×";
-                    case ButtonPredefines.Right: case ButtonPredefines.SpinRight: return "›";
-                    case ButtonPredefines.Left: case ButtonPredefines.SpinLeft: return "‹";
-                    case ButtonPredefines.Up: case ButtonPredefines.SpinUp: return "▲";
-                    case ButtonPredefines.Down: case ButtonPredefines.SpinDown:
-                    case ButtonPredefines.Combo: case ButtonPredefines.DropDown: return "▼";
+                    case ButtonPredefines.Combo: return "▼";
                     case ButtonPredefines.OK: return "✓";
-                    case ButtonPredefines.Delete: case ButtonPredefines.Clear: return "✕";
-                    case ButtonPredefines.Plus: return "+";
-                    case ButtonPredefines.Minus: return "-";
-                    case ButtonPredefines.Search: return "?";
                     default: return "…";
                 }
             }

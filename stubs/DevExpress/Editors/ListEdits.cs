@@ -144,11 +144,12 @@ namespace DevExpress.XtraEditors
                 item.CheckState = e.NewValue;
                 BeginInvoke(new MethodInvoker(ShowChecked));
             };
+            list.Font = Font;
             list.Width = Width;
             list.Height = Math.Min(200, Math.Max(1, list.Items.Count) * list.ItemHeight + 4);
             ToolStripDropDown drop = new ToolStripDropDown();
             drop.Padding = Padding.Empty;
-            drop.Items.Add(new ToolStripControlHost(list) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = list.Size });
+            drop.Items.Add(new ToolStripControlHost(list) { Font = Font, Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = list.Size });
             drop.Closed += delegate { drop.Dispose(); };
             drop.Show(this, new Point(0, Height));
         }

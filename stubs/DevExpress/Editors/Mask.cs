@@ -4,9 +4,9 @@ using System.Text.RegularExpressions;
 
 namespace DevExpress.XtraEditors.Mask
 {
-    public enum MaskType { None, DateTime, DateTimeAdvancingCaret, Numeric, RegEx, Regular, Simple, Custom }
+    public enum MaskType { None, Numeric }
 
-    public enum AutoCompleteType { Default, None, Strong, Optimistic }
+    public enum AutoCompleteType { Default }
 
     /// <summary>What a text editor lets the user type.</summary>
     public class MaskProperties
@@ -30,20 +30,13 @@ namespace DevExpress.XtraEditors.Mask
         public bool ShowPlaceHolders { get; set; }
         public bool UseMaskAsDisplayFormat { get; set; }
 
-        /// <summary>Whether the text is acceptable while it is being typed.</summary>
+        /// <summary>Whether the text is acceptable while it is being typed: a numeric mask takes digits, a sign and a separator.</summary>
         internal bool AllowsPartial(string text)
         {
-            if (string.IsNullOrEmpty(text))
+            if (MaskType != MaskType.Numeric || string.IsNullOrEmpty(text))
                 return true;
-            switch (MaskType)
-            {
-                case MaskType.Numeric:
-                    string sep = Regex.Escape(CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
-                    string pattern = Decimals == 0 ? @"^-?\d*$" : @"^-?\d*(" + sep + @"\d*)?$";
-                    return Regex.IsMatch(text, pattern);
-                default:
-                    return true;
-            }
+            string sep = Regex.Escape(CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
+            return Regex.IsMatch(text, Decimals == 0 ? @"^-?\d*$" : @"^-?\d*(" + sep + @"\d*)?$");
         }
 
         /// <summary>Whether the finished text matches the mask.</summary>
@@ -51,11 +44,8 @@ namespace DevExpress.XtraEditors.Mask
         {
             if (string.IsNullOrEmpty(text))
                 return IgnoreMaskBlank;
-            if ((MaskType == MaskType.RegEx || MaskType == MaskType.Regular) && !string.IsNullOrEmpty(EditMask))
-                return Regex.IsMatch(text, "^(?:" + EditMask + ")$");
-            if (MaskType == MaskType.Numeric)
-                return decimal.TryParse(text, NumberStyles.Number, CultureInfo.CurrentCulture, out decimal d);
-            return true;
+            decimal number;
+            return MaskType != MaskType.Numeric || decimal.TryParse(text, NumberStyles.Number, CultureInfo.CurrentCulture, out number);
         }
 
         /// <summary>Decimal places a numeric mask such as "n2", "f0", "d" or "0.00" allows; -1 when it does not say.</summary>

@@ -6,11 +6,11 @@ using System.Globalization;
 
 namespace DevExpress.XtraPrinting
 {
-    public enum TextAlignment { TopLeft, TopCenter, TopRight, MiddleLeft, MiddleCenter, MiddleRight, BottomLeft, BottomCenter, BottomRight, TopJustify, MiddleJustify, BottomJustify }
+    public enum TextAlignment { TopLeft, MiddleLeft, MiddleCenter, MiddleRight }
 
-    public enum ImageSizeMode { Normal, StretchImage, ZoomImage, AutoSize, CenterImage, Squeeze }
+    public enum ImageSizeMode { Normal, StretchImage }
 
-    public enum ImageAlignment { Default, TopLeft, TopCenter, TopRight, MiddleLeft, MiddleCenter, MiddleRight, BottomLeft, BottomCenter, BottomRight }
+    public enum ImageAlignment { Default, MiddleCenter }
 
     /// <summary>Inner spacing of a report control, in units of 1/dpi inch.</summary>
     public struct PaddingInfo

@@ -62,11 +62,11 @@ namespace DevExpress.XtraReports.UI
             r.Offset(origin);
             float scale = Padding.Dpi > 0 ? 100f / Padding.Dpi : 1f;
             r = RectangleF.FromLTRB(r.Left + Padding.Left * scale, r.Top + Padding.Top * scale, r.Right - Padding.Right * scale, r.Bottom - Padding.Bottom * scale);
-            int a = (int)TextAlignment % 9;
             using (StringFormat format = new StringFormat())
             {
-                format.Alignment = (StringAlignment)(a % 3);
-                format.LineAlignment = (StringAlignment)(a / 3);
+                format.Alignment = TextAlignment == TextAlignment.MiddleCenter ? StringAlignment.Center
+                    : TextAlignment == TextAlignment.MiddleRight ? StringAlignment.Far : StringAlignment.Near;
+                format.LineAlignment = TextAlignment == TextAlignment.TopLeft ? StringAlignment.Near : StringAlignment.Center;
                 format.Trimming = StringTrimming.EllipsisCharacter;
                 g.DrawString(Text ?? string.Empty, Font ?? reportFont, Brushes.Black, r, format);
             }
@@ -158,32 +158,18 @@ namespace DevExpress.XtraReports.UI
 
         public string Version { get; set; }
 
-        /// <summary>Shows the report in a print preview window, from which it can be printed.</summary>
+        /// <summary>
+        /// Shows the report in a print preview window (the page as an image, Tag the report), from
+        /// which it is printed or saved. Mono's own PrintPreviewDialog does not print, and its
+        /// printer graphics misplace measured text, so the page image itself is printed.
+        /// </summary>
         public void ShowPreview(UserLookAndFeel lookAndFeel)
-        {
-            PrintDocument doc = new PrintDocument();
-            doc.DefaultPageSettings.Margins = Margins;
-            doc.PrintPage += (s, e) => DrawPage(e.Graphics, e.PageBounds.Size);
-            if (PrinterSettings.InstalledPrinters.Count > 0)
-            {
-                using (PrintPreviewDialog dlg = new PrintPreviewDialog())
-                {
-                    dlg.Document = doc;
-                    dlg.WindowState = FormWindowState.Maximized;
-                    dlg.ShowDialog();
-                }
-                return;
-            }
-            ShowPageImage();
-        }
-
-        /// <summary>Without a printer, the page is shown as an image that can be saved.</summary>
-        private void ShowPageImage()
         {
             const int dpi = 100;
             Size page = new Size(827, 1169);
             using (Bitmap bmp = new Bitmap(page.Width, page.Height))
-            using (Form form = new Form())
+            using (PrintDocument doc = new PrintDocument())
+            using (Form form = new Form { Tag = this })
             {
                 bmp.SetResolution(dpi, dpi);
                 using (Graphics g = Graphics.FromImage(bmp))
@@ -193,9 +179,19 @@ namespace DevExpress.XtraReports.UI
                     g.SmoothingMode = SmoothingMode.AntiAlias;
                     DrawPage(g, page);
                 }
+                doc.PrintPage += (s, e) => e.Graphics.DrawImage(bmp, new Rectangle(Point.Empty, page));
                 Panel scroll = new Panel { Dock = DockStyle.Fill, AutoScroll = true, BackColor = SystemColors.AppWorkspace };
                 scroll.Controls.Add(new PictureBox { Image = bmp, SizeMode = PictureBoxSizeMode.AutoSize, Location = new Point(10, 10) });
                 ToolStrip bar = new ToolStrip();
+                // Mono's PrintDialog throws when no printer is installed: then there is nothing to print to.
+                bar.Items.Add("Print…", null, delegate
+                {
+                    using (PrintDialog pd = new PrintDialog { Document = doc })
+                    {
+                        if (pd.ShowDialog(form) == DialogResult.OK)
+                            doc.Print();
+                    }
+                }).Enabled = PrinterSettings.InstalledPrinters.Count > 0;
                 bar.Items.Add("Save…", null, delegate
                 {
                     using (SaveFileDialog sfd = new SaveFileDialog { Filter = "PNG|*.png" })
@@ -204,9 +200,11 @@ namespace DevExpress.XtraReports.UI
                             bmp.Save(sfd.FileName, System.Drawing.Imaging.ImageFormat.Png);
                     }
                 });
+                bar.Items.Add("Close", null, delegate { form.Close(); });
                 form.Controls.Add(scroll);
                 form.Controls.Add(bar);
                 form.Text = "Print Preview";
+                // About one page wide and as high as the screen, maximized where a window manager allows.
                 Rectangle screen = Screen.PrimaryScreen.WorkingArea;
                 form.StartPosition = FormStartPosition.CenterScreen;
                 form.Size = new Size(Math.Min(page.Width + 60, screen.Width), screen.Height);

@@ -9,11 +9,11 @@ namespace DevExpress.Utils
 
     public enum HorzAlignment { Default, Near, Center, Far }
 
-    public enum VertAlignment { Default, Top, Center, Bottom }
+    public enum VertAlignment { Default, Top, Center }
 
-    public enum WordWrap { Default, Wrap, NoWrap }
+    public enum WordWrap { Default, NoWrap }
 
-    public enum ToolTipIconType { None, Application, Asterisk, Error, Exclamation, Hand, Information, Question, Warning, WindLogo }
+    public enum ToolTipIconType { None }
 
     /// <summary>Which of an appearance's values are taken over the control's own.</summary>
     [TypeConverter(typeof(ExpandableObjectConverter))]
@@ -35,7 +35,7 @@ namespace DevExpress.Utils
         internal ContentAlignment ToContentAlignment()
         {
             int col = HAlignment == HorzAlignment.Center ? 1 : HAlignment == HorzAlignment.Far ? 2 : 0;
-            int row = VAlignment == VertAlignment.Top ? 0 : VAlignment == VertAlignment.Bottom ? 2 : 1;
+            int row = VAlignment == VertAlignment.Top ? 0 : 1;
             return (ContentAlignment)(1 << (row * 4 + col));
         }
     }
@@ -89,5 +89,5 @@ namespace DevExpress.Utils
 
 namespace DevExpress.Utils.Drawing
 {
-    public enum ItemVerticalAlignment { Default, Top, Center, Bottom, Stretch }
+    public enum ItemVerticalAlignment { Default, Center }
 }
