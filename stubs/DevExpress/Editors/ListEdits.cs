@@ -258,7 +258,8 @@ namespace DevExpress.XtraEditors
                 rb.Anchor = AnchorStyles.Left;
                 rb.Margin = new Padding(2, 0, 2, 0);
                 rb.Enabled = !Properties.ReadOnly;
-                rb.Click += delegate { EditValue = item.Value; };
+                // Mono clears a button clicked while already checked, so the buttons are shown again.
+                rb.Click += delegate { EditValue = item.Value; ShowValue(); };
                 buttons.Add(rb);
                 table.Controls.Add(rb, i % cols, i / cols);
             }
