@@ -769,16 +769,18 @@ namespace WelraNor
                 Waitform.Close();
                 // This message is taken from the English resources, the language being left.
                 XtraMessageBox.Show(PubCls.GetLanguageResource_en("MsgChangeLanuageContent"));
-                // ExitThread ends this UI thread's message loop. The finally then starts the
-                // executable by file name, even if an exception was thrown above.
+                // ExitThread ends this UI thread's message loop, and the lock on a second copy is
+                // let go. The finally then starts the executable beside this one, even if an
+                // exception was thrown above.
                 Application.ExitThread();
+                Program.ReleaseInstance();
             }
             catch (Exception exp)
             {
             }
             finally
             {
-                System.Diagnostics.Process.Start(tmp + ".exe");
+                System.Diagnostics.Process.Start(System.IO.Path.Combine(Application.StartupPath, tmp + ".exe"));
             }
         }
         #endregion
@@ -810,13 +812,14 @@ namespace WelraNor
                 // This message is taken from the Chinese resources, the language being left.
                 XtraMessageBox.Show(PubCls.GetLanguageResource_zh("MsgChangeLanuageContent"));
                 Application.ExitThread();
+                Program.ReleaseInstance();
             }
             catch (Exception exp)
             {
             }
             finally
             {
-                System.Diagnostics.Process.Start(tmp + ".exe");
+                System.Diagnostics.Process.Start(System.IO.Path.Combine(Application.StartupPath, tmp + ".exe"));
             }
         }
         #endregion

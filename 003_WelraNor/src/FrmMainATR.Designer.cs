@@ -180,13 +180,13 @@ namespace WelraNor
             switch (PubCls.SysLanguage)
             {
                 case LanguageType.en:
-                    System.Diagnostics.Process.Start(System.Windows.Forms.Application.StartupPath + "\\en.pdf");
+                    System.Diagnostics.Process.Start(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "en.pdf"));
                     break;
                 case LanguageType.zh:
-                    System.Diagnostics.Process.Start(System.Windows.Forms.Application.StartupPath + "\\zh.pdf");
+                    System.Diagnostics.Process.Start(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "zh.pdf"));
                     break;
                 default:
-                    System.Diagnostics.Process.Start(System.Windows.Forms.Application.StartupPath + "\\zh.pdf");
+                    System.Diagnostics.Process.Start(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "zh.pdf"));
                     break;
             }
         }

@@ -106,5 +106,13 @@ namespace WelraNor
                 return false;
             }
         }
+
+        /// <summary>
+        /// Lets go of the file lock, so the copy a language switch starts is not refused.
+        /// </summary>
+        internal static void ReleaseInstance()
+        {
+            instanceLock.Close();
+        }
     }
 }
