@@ -302,7 +302,9 @@ namespace WelraNor
                 {
                     return;
                 }
-                this.trvw_SpectrumList.Nodes.Remove(contextMenuStripNode.OpenContextMenuStripNode);
+                // The node is a child of the root, so it is removed from its own parent (the tree's
+                // top collection holds only the root, and Mono removes nothing from it).
+                contextMenuStripNode.OpenContextMenuStripNode.Remove();
                 RefreshChartByTreeNodeChecked(true);
 
             }
@@ -570,6 +572,11 @@ namespace WelraNor
                 // Existing nodes are collapsed before the new spectra are added.
                 this.TreeNodeSpectrumCollapse(true);
                 LoadTreeView(lstSpectrum, false);
+                // The files that could not be read are reported once the others are loaded.
+                if (!string.IsNullOrEmpty(spectrumFile.OpenMessage))
+                {
+                    XtraMessageBox.Show(spectrumFile.OpenMessage, (string)PubCls.GetLanguageResource("SysMsg"));
+                }
                 return;
             }
         }

@@ -464,6 +464,12 @@ namespace WelraNor
                 }
             }
             e.DrawDefault = true;
+            // Mono's default drawing of an OwnerDrawAll node is its text alone (no check box,
+            // plus/minus or lines); its OwnerDrawText mode draws them as Windows does.
+            if (trvw_SpectrumList.DrawMode == System.Windows.Forms.TreeViewDrawMode.OwnerDrawAll && Type.GetType("Mono.Runtime") != null)
+            {
+                trvw_SpectrumList.DrawMode = System.Windows.Forms.TreeViewDrawMode.OwnerDrawText;
+            }
         }
 
         /// <summary>

@@ -115,8 +115,14 @@ namespace Domain.Services
         }
 
         /// <summary>
+        /// The messages of the files the last Open could not read, one a line; empty when all opened.
+        /// </summary>
+        public string OpenMessage { get; private set; }
+
+        /// <summary>
         /// Returns only the spectra that opened. Files with an unsupported extension, or whose
-        /// provider returns null, are skipped. A null or empty list gives an empty sequence.
+        /// provider returns null, are skipped and named in OpenMessage. A null or empty list gives
+        /// an empty sequence.
         /// </summary>
         public IEnumerable<Spectrum> Open(IEnumerable<string> filePaths)
         {
@@ -136,7 +142,7 @@ namespace Domain.Services
                 IFileSaveProvider saveProvider = _saveProviderFactory.GetProvider(file);
                 if (saveProvider == null)
                 {
-                    msg += string.Format(MessageManager.GetMessage("unsupport_file_type"), file);
+                    msg += string.Format(MessageManager.GetMessage("unsupport_file_type"), file) + Environment.NewLine;
                     failNum++;
                     continue;   //不支持文件类型
                 }
@@ -150,6 +156,7 @@ namespace Domain.Services
                 else
                     spectrums.Add(spectrum);
             }
+            OpenMessage = msg;
             return spectrums;
         }
     }

@@ -378,5 +378,12 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonControl Ribbon { get; set; }
 
         public RibbonStatusBar StatusBar { get; set; }
+
+        /// <summary>The skinned form is shaped by a region of its own size (the screenshot reads its bounds).</summary>
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            Region = new Region(new Rectangle(Point.Empty, Size));
+        }
     }
 }
