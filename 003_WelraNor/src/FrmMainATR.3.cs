@@ -701,7 +701,8 @@ namespace WelraNor
 						var msg = string.Format(PubCls.GetLanguageResource("Msg_AcquireContinue_Succ"), count);
 						UpdateStatusMessage(msg);
 					}
-					else
+					// A probe cut short by Stop is no failure: the loop ends with the stop message.
+					else if (_isContinueAcquire)
 					{
 						var msg = string.Format(PubCls.GetLanguageResource("Msg_AcquireContinue_Fail"), count);
 						UpdateStatusMessage(msg);

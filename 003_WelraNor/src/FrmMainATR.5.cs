@@ -587,6 +587,7 @@ namespace WelraNor
             _rec.FullFileName = p_Spectrum.FullFileName;
             _rec.SpectrumScanData = p_Spectrum.SpectrumData;
             _rec.ScanProbeParameter = p_Spectrum.ProbeParameter;
+            _rec.CalibrationCoeff = p_Spectrum.CalibrationCoeff;
 
             _rec.SpectrumName = p_Spectrum.Name;
 
@@ -775,10 +776,13 @@ namespace WelraNor
                     }
 
                     // The stored spectrum is removed first, then its history record, one id at a
-                    // time.
+                    // time; a record whose spectrum is no longer stored is removed alone.
                     foreach (var v in _datas)
                     {
-                        this._spectrumRepository.Delete(new List<string>() { v.SpectrumId });
+                        if (this._spectrumRepository.Get(v.SpectrumId) != null)
+                        {
+                            this._spectrumRepository.Delete(new List<string>() { v.SpectrumId });
+                        }
                         _dal.Delete(v._id);
                     }
 

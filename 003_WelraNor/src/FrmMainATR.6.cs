@@ -239,6 +239,7 @@ namespace WelraNor
 
                 var probeFunModel = new ProbeFunction()
                 {
+                    ProbeFunctionId = recordModel.ScanProgramme.ProbeFunctionId,
                     Name = temptext,
                     Description = recordModel.ScanProgramme.Description,
                     IntegrationTime = recordModel.ScanProgramme.IntegrationTime,

@@ -82,13 +82,14 @@ namespace WelraNor.DAL
             sqlquery = sqlquery +";";
             try
             {
-                var cursor = _db.Execute(sqlquery);
+                using (var cursor = _db.Execute(sqlquery))
                 while (cursor.Read())
                 {
                     if (cursor.Current.IsDocument)
                     {
-                        // A failed deserialization adds null to the list.
-                        SpectrumTestRecord valEntity = DeserializeJsonToObject<SpectrumTestRecord>(cursor.Current.AsDocument.AsQueryable().ToString());
+                        // The database's own mapper reads the document back whole: LiteDB's JSON
+                        // text rounds numbers to 9 decimals and names nested ids "_id".
+                        SpectrumTestRecord valEntity = _db.Mapper.ToObject<SpectrumTestRecord>(cursor.Current.AsDocument);
                         returnList.Add(valEntity);
                     }
 
