@@ -2,11 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
-using System.IO.Compression;
 using System.Linq;
 using System.Runtime.ExceptionServices;
 using System.Text;
-using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid;
@@ -162,41 +160,13 @@ namespace WelraNor.Tests
 
                     var pdf = File.ReadAllText(Path.Combine(dir, "t.pdf"), Encoding.GetEncoding(28591));
                     Assert.StartsWith("%PDF-", pdf);
-                    var shown = PdfText(pdf);
-                    Assert.All(rows.SelectMany(r => r.Skip(1)), v => Assert.Contains("(" + v + ") Tj", shown));
+                    Assert.All(rows.SelectMany(r => r.Skip(1)), v => Assert.Contains("(" + v + ") Tj", pdf));
                 }
                 finally
                 {
                     Directory.Delete(dir, true);
                 }
             });
-        }
-
-        /// <summary>
-        /// The page content streams of a PDF, inflated.
-        /// </summary>
-        private static string PdfText(string pdf)
-        {
-            var text = new StringBuilder();
-            foreach (Match m in Regex.Matches(pdf, @"/FlateDecode[^>]*>>\s*stream\r?\n"))
-            {
-                var bytes = Encoding.GetEncoding(28591).GetBytes(pdf.Substring(m.Index + m.Length + 2));
-                using (var inflate = new StreamReader(new DeflateStream(new MemoryStream(bytes), CompressionMode.Decompress), Encoding.GetEncoding(28591)))
-                {
-                    var buffer = new char[4096];
-                    try
-                    {
-                        for (int n; (n = inflate.Read(buffer, 0, buffer.Length)) > 0;)
-                        {
-                            text.Append(buffer, 0, n);
-                        }
-                    }
-                    catch (InvalidDataException)
-                    {
-                    }
-                }
-            }
-            return text.ToString();
         }
 
         [Fact]
@@ -215,6 +185,7 @@ namespace WelraNor.Tests
                 Assert.Equal(spectrum.Name, report.xrtxt_Name.Text);
                 Assert.NotEmpty(report.xrtxt_SN.Text);
                 Assert.Equal(spectrum.ProbeParameter.DeviceSn, report.xrtxt_SN.Text);
+                Assert.Equal(spectrum.Creator, report.xrtxt_Operator.Text);
                 Assert.Equal(spectrum.ProbeParameter.IntegrationTime + " (ms)", report.xrtxt_Integrationtime.Text);
                 Assert.Equal(spectrum.ProbeParameter.LaserPower + " (mW)", report.xrtxt_Laserpower.Text);
                 Assert.Equal(spectrum.Created.ToString("yyyy-MM-dd HH:mm:ss"), report.xrtxt_ScanDate.Text);

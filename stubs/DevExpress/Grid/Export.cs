@@ -83,7 +83,9 @@ namespace DevExpress.XtraGrid.Views.Base
             List<string[]> table = ExportTable();
             int cols = table.Count == 0 ? 0 : table[0].Length;
             PdfDocument doc = new PdfDocument();
+            // No flate streams at all: PDFsharp 6.2.4 writes them here with a wrong check sum.
             doc.Options.NoCompression = true;
+            doc.Options.CompressContentStreams = false;
             const double margin = 36, rowHeight = 18, fontSize = 9;
             PdfPage page = null;
             XGraphics g = null;
