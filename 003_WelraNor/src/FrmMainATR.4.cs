@@ -405,8 +405,12 @@ namespace WelraNor
         #endregion
 
         #region 荧光猝灭模式 按钮事件
-        private void barbtn_FluorescenceQuenching_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private async void barbtn_FluorescenceQuenching_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
+            if (_methodPage == null)
+            {
+                await ShowMethodPage();
+            }
             _methodPage.FluorescenceQuenchingSelect();
         }
         #endregion

@@ -196,7 +196,7 @@ namespace WelraNor
         }
 
         /// <summary>
-        /// 设备得到新系数和每个像素（从 0 起）的拉曼位移；参考峰存入系统设置
+        /// 设备得到新系数和每个像素（从 0 起）的拉曼位移；参考峰和系数存入系统设置，下次打开设备时使用
         /// </summary>
         private void btnSave_Click(object sender, EventArgs e)
         {
@@ -225,6 +225,7 @@ namespace WelraNor
                     Pixel = peaks.Select(p => p[0]).ToArray(),
                     WaveNum = peaks.Select(p => p[1]).ToArray()
                 };
+                setting.CalibrationCoeff = coeff;
                 _settingService.Value = setting;
                 txtResult.AppendText(zh ? "已保存" : "Saved");
             }

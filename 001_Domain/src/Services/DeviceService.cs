@@ -1,6 +1,7 @@
 using Common.Global;
 using Domain.DataAccess;
 using Domain.Model;
+using Domain.Setting;
 using WelraNor.Common.Logger;
 using System;
 using System.Linq;
@@ -22,15 +23,17 @@ namespace Domain.Services
         private ISpectrumRepository _spectrumRepository;
         private ISpectrumService _spectrumService;
         private IUserInfoDao _userInfoDao;
+        private SettingService _settingService;
         private ILogger _logger;
 
         public DeviceService(DeviceColService deviceColService, ISpectrumRepository spectrumRepository,
-            ISpectrumService spectrumService, IUserInfoDao userInfoDao, ILogger logger)
+            ISpectrumService spectrumService, IUserInfoDao userInfoDao, SettingService settingService, ILogger logger)
         {
             _deviceColService = deviceColService;
             _spectrumRepository = spectrumRepository;
             _spectrumService = spectrumService;
             _userInfoDao = userInfoDao;
+            _settingService = settingService;
             _logger = logger;
         }
 
@@ -62,7 +65,7 @@ namespace Domain.Services
         /// <summary>
         /// Finds the spectrometer on USB, reads its module number (model in the first seven
         /// characters) and builds its Raman shift axis; the same device opened again keeps its
-        /// calibration.
+        /// calibration, any other starts from the one saved in the settings.
         /// </summary>
         public Task<Tuple<bool, string>> Open()
         {
@@ -88,7 +91,7 @@ namespace Domain.Services
                 device.CcdDataPackSize = PixelCount(device.Model);
                 device.ATP6500Cool = device.Model == "ATR6500" || device.Model == "ATP6500";
                 var known = _deviceColService.GetDevice();
-                device.CalibrationCoeff = (known?.SN == moduleSn ? known.CalibrationCoeff : null) ?? DefaultCoeff(device.CcdDataPackSize);
+                device.CalibrationCoeff = (known?.SN == moduleSn ? known.CalibrationCoeff : null) ?? _settingService.Value.CalibrationCoeff ?? DefaultCoeff(device.CcdDataPackSize);
                 device.RamanShift = Enumerable.Range(0, device.CcdDataPackSize).Select(i => device.CalibrationCoeff.RamanShift(i)).ToArray();
                 _deviceColService.Add(new DeviceColItem { DataPacketedService = packet, Device = device });
                 return Tuple.Create(true, MessageManager.GetMessage("success"));

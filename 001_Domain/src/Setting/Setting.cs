@@ -21,6 +21,7 @@ namespace Domain.Setting
         public int YAxisObjType { get; set; } = 2;
         public int IsCool { get; set; } = 0;
         public CalibrationData CalibrationData { get; set; }
+        public CalibrationCoeff CalibrationCoeff { get; set; }
         public int SysLanguage { get; set; } = 99;
         public int IntegralTimeUnit { get; set; } = 0;
         public int SpectrumShowLayoutType { get; set; } = 0;
