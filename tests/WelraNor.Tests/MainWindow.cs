@@ -123,6 +123,48 @@ namespace WelraNor.Tests
         }
 
         /// <summary>
+        /// Runs a handler of the window (or a form); the window it opens and <paramref name="which"/>
+        /// picks goes to the body, then is closed.
+        /// </summary>
+        public static void WithDialog(object target, string handler, Func<Form, bool> which, Action<Form> body)
+        {
+            Exception error = null;
+            bool seen = false;
+            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    var open = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && which(f));
+                    if (open == null || seen)
+                    {
+                        return;
+                    }
+                    seen = true;
+                    timer.Stop();
+                    try
+                    {
+                        body(open);
+                    }
+                    catch (Exception ex)
+                    {
+                        error = ex;
+                    }
+                    open.Close();
+                };
+                timer.Start();
+                Call(target, handler, null, null);
+            }
+            if (error != null)
+            {
+                ExceptionDispatchInfo.Capture(error).Throw();
+            }
+            if (!seen)
+            {
+                throw new InvalidOperationException(handler + " opened no window");
+            }
+        }
+
+        /// <summary>
         /// Answers every dialog that opens over the window, until disposed, as a user would.
         /// </summary>
         public static IDisposable Answer(DialogResult result)

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Runtime.ExceptionServices;
 using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
@@ -51,49 +50,11 @@ namespace WelraNor.Tests
             MainWindow.Call(form, "LoadTreeView", spectra, false);
         }
 
-        /// <summary>
-        /// Runs a handler of the window; the modal form it opens goes to the body, then is closed.
-        /// </summary>
-        private static void WithModal(FrmMainATR form, string handler, Func<Form, bool> which, Action<Form> body)
-        {
-            Exception error = null;
-            bool seen = false;
-            using (var timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    var open = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && which(f));
-                    if (open == null || seen)
-                    {
-                        return;
-                    }
-                    seen = true;
-                    timer.Stop();
-                    try
-                    {
-                        body(open);
-                    }
-                    catch (Exception ex)
-                    {
-                        error = ex;
-                    }
-                    open.Close();
-                };
-                timer.Start();
-                MainWindow.Call(form, handler, null, null);
-            }
-            Assert.True(seen, handler + " opened no window");
-            if (error != null)
-            {
-                ExceptionDispatchInfo.Capture(error).Throw();
-            }
-        }
-
         private static void SearchPeaks(FrmMainATR form, Action<Frm_SearchWaveCrestResult> body)
         {
             MainWindow.Field<BarEditItem>(form, "baredit_SNRthreshold").EditValue = 6;
             MainWindow.Field<BarEditItem>(form, "barbtn_Intensity").EditValue = 2500;
-            WithModal(form, "barbtn_SearchCharts_ItemClick", f => f is Frm_SearchWaveCrestResult, f => body((Frm_SearchWaveCrestResult)f));
+            MainWindow.WithDialog(form, "barbtn_SearchCharts_ItemClick", f => f is Frm_SearchWaveCrestResult, f => body((Frm_SearchWaveCrestResult)f));
         }
 
         [Fact]
@@ -180,7 +141,7 @@ namespace WelraNor.Tests
                 MainWindow.Pump(() => MainWindow.Field<BarStaticItem>(form, "barStaticItem_Message").Caption == PubCls.GetLanguageResource("Msg_AcquireOne_Succ"));
                 var spectrum = ((List<Spectrum>)MainWindow.Call(form, "GetCheckedSpectrumItems")).Single();
                 Rep_SpectrumReport report = null;
-                WithModal(form, "barbtn_PrintReport_ItemClick", f => f.Tag is Rep_SpectrumReport, f => report = (Rep_SpectrumReport)f.Tag);
+                MainWindow.WithDialog(form, "barbtn_PrintReport_ItemClick", f => f.Tag is Rep_SpectrumReport, f => report = (Rep_SpectrumReport)f.Tag);
 
                 Assert.Equal(spectrum.Name, report.xrtxt_Name.Text);
                 Assert.NotEmpty(report.xrtxt_SN.Text);

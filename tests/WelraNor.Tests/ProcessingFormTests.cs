@@ -5,7 +5,6 @@ using Domain.Model;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using WelraNor.SpectralFunction;
 using Xunit;
@@ -201,34 +200,7 @@ namespace WelraNor.Tests
         /// </summary>
         private static void Open<T>(FrmMainATR form, string handler, Action<T> body) where T : Form
         {
-            Exception error = null;
-            using (var timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    var dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                    if (dialog == null)
-                    {
-                        return;
-                    }
-                    timer.Stop();
-                    try
-                    {
-                        body(dialog);
-                    }
-                    catch (Exception ex)
-                    {
-                        error = ex;
-                    }
-                    dialog.Close();
-                };
-                timer.Start();
-                MainWindow.Call(form, handler, null, null);
-            }
-            if (error != null)
-            {
-                ExceptionDispatchInfo.Capture(error).Throw();
-            }
+            MainWindow.WithDialog(form, handler, f => f is T, f => body((T)f));
         }
 
         private static void Click(Form dialog, string handler)
