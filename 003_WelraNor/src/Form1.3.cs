@@ -202,6 +202,8 @@ namespace WelraNor
             // xpixel is set before updata_xaxis and the redraw, because both read it.
             xpixel = 2;
             Do_Pixel_To_Wavelength();
+            // The scans restore xwavelen from xwavelen_save, so the saved axis follows the unit.
+            Array.Copy(xwavelen, xwavelen_save, xwavelen.Length);
             myPane.GraphObjList.Clear();
             updata_xaxis();
             Refesh_Graph();
@@ -226,7 +228,7 @@ namespace WelraNor
             xpixel = 3;
             for (int i = 0; i < CCD_DATA_PACK_SIZE; i++)
             {
-                xwavelen[i] = Pixel_To_WaveWavelength((double)i);
+                xwavelen[i] = xwavelen_save[i] = Pixel_To_WaveWavelength((double)i);
             }
             myPane.GraphObjList.Clear();
             updata_xaxis();

@@ -381,6 +381,36 @@ namespace WelraNor
             return flag;
         }
         
+        //Add substance: the peaks of the current spectrum go into the standard library
+        private void vBAddData_Click(object sender, EventArgs e)
+        {
+            if (listBox11.Items.Count != 0)
+            {
+                listBox11.Items.Clear();
+            }
+            // The library splits its header lines on whitespace, so the name keeps none.
+            string name = tBDataName.Text.Trim().Replace(' ', '_');
+            if (name == "")
+            {
+                listBox11.Items.Add(lan == 0 ? "The name of a substance must not be empty！" : "物质名称不得为空！");
+                return;
+            }
+            // A substance of the same name is replaced only when the user agrees.
+            if (File.Exists("Standard_Data_Gallavio.txt") && SpectraIdentification.FindSameData(name, "Standard_Data_Gallavio.txt", false) == -1)
+            {
+                return;
+            }
+            float[] ydata = new float[ccddata.Length];
+            int[] xdata = new int[xwavelen.Length];
+            for (int i = 0; i < ccddata.Length; i++)
+            {
+                ydata[i] = (float)ccddata[i];
+                xdata[i] = (int)xwavelen[i];
+            }
+            SpectraIdentification.WirteStdData(name, "0", ydata, xdata);
+            listBox11.Items.Add(lan == 0 ? "The substance was added to the library！" : "该物质已加入标准库！");
+        }
+
         //Delete substance
         private void vBDeleteData_Click(object sender, EventArgs e)
         {
@@ -1272,7 +1302,8 @@ namespace WelraNor
                     return;
                 }
             }
-
+            // The TEC box shows the temperature just sent.
+            tb_tectmp.Text = DataPacketed.Tectemp.ToString();
             
             if (listBox11.Items.Count != 0)  
             {

@@ -8,6 +8,8 @@ namespace WelraNor
         private ToolStripMenuItem deviceParametersSetToolStripMenuItem;
         private ToolStripMenuItem peakShowToolStripMenuItem;
         private Test.VButton readdark;
+        // 把当前光谱存入标准库（SpectraIdentification.WirteStdData）
+        private Test.VButton vBAddData;
 
         /// <summary>
         /// 切换语言时先 Controls.Clear() 再调用本方法，按当前 UI 语言重建全部控件。
@@ -124,6 +126,7 @@ namespace WelraNor
             this.tBDataName = new TextBox();
             this.vBSpectraId = new Test.VButton();
             this.vBDeleteData = new Test.VButton();
+            this.vBAddData = new Test.VButton();
             this.label21 = new System.Windows.Forms.Label();
             this.bt保存编辑 = new Button();
             this.bt选中删除 = new Button();
@@ -515,14 +518,17 @@ namespace WelraNor
             // 
             this.groupBox5.SetBounds(8, 256, 225, 100);
             resources.ApplyResources(this.groupBox5, "groupBox5");
-            this.groupBox5.Controls.AddRange(new Control[] { this.label15, this.tBDataName, this.vBSpectraId, this.vBDeleteData });
+            this.groupBox5.Controls.AddRange(new Control[] { this.label15, this.tBDataName, this.vBSpectraId, this.vBAddData, this.vBDeleteData });
             this.label15.SetBounds(8, 26, 80, 20);
             resources.ApplyResources(this.label15, "label15");
             this.tBDataName.SetBounds(90, 23, 125, 22);
-            this.vBSpectraId.SetBounds(8, 58, 100, 30);
+            this.vBSpectraId.SetBounds(8, 58, 66, 30);
             resources.ApplyResources(this.vBSpectraId, "vBSpectraId");
             this.vBSpectraId.Click += new System.EventHandler(this.vBSpectraId_Click);
-            this.vBDeleteData.SetBounds(115, 58, 100, 30);
+            this.vBAddData.SetBounds(79, 58, 66, 30);
+            resources.ApplyResources(this.vBAddData, "vBAddData");
+            this.vBAddData.Click += new System.EventHandler(this.vBAddData_Click);
+            this.vBDeleteData.SetBounds(150, 58, 66, 30);
             resources.ApplyResources(this.vBDeleteData, "vBDeleteData");
             this.vBDeleteData.Click += new System.EventHandler(this.vBDeleteData_Click);
             // 

@@ -20,6 +20,13 @@ namespace Domain.Services
         /// </summary>
         public double[] DarkData { get; private set; }
 
+        /// <summary>
+        /// The frame of the last Read_Ccd_Data before a dark was subtracted, and that dark (null
+        /// when none was).
+        /// </summary>
+        public double[] RawFrame { get; private set; }
+        public double[] SubtractedDark { get; private set; }
+
         public int Expose_Time { get { return _device.IntegrationTime; } }
         public int Ld_Current { get { return _device.LaserPower; } }
         public bool Ld_On { get { return _device.LaserOn; } }
@@ -61,7 +68,10 @@ namespace Domain.Services
         public bool Read_Ccd_Data(ref double[] data, bool deductDark, byte trigMode)
         {
             if (!IsConnected) return false;
-            data = _device.ReadRaw(deductDark, trigMode);
+            double[] raw, dark;
+            data = _device.ReadRaw(deductDark, trigMode, out raw, out dark);
+            RawFrame = raw;
+            SubtractedDark = dark;
             return true;
         }
 

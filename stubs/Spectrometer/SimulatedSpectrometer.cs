@@ -146,9 +146,10 @@ namespace Spectrometer
         /// <summary>
         /// Dark plus the Raman lines and a broad background, scaled by integration time and laser
         /// power. With deductDark the device subtracts a dark: the stored one in trigger mode 0,
-        /// one taken with each scan in trigger mode 1.
+        /// one taken with each scan in trigger mode 1. raw is the frame before that, dark the dark
+        /// subtracted (null without deductDark).
         /// </summary>
-        public double[] ReadRaw(bool deductDark, int trigMode)
+        public double[] ReadRaw(bool deductDark, int trigMode, out double[] raw, out double[] dark)
         {
             lock (_lock)
             {
@@ -166,17 +167,10 @@ namespace Spectrometer
                     }
                     signal[i] *= scale;
                 }
-                if (!deductDark)
-                {
-                    return Average(i => signal[i]);
-                }
-                if (trigMode == 1)
-                {
-                    var dark = Average(i => 0.0);
-                    return Average(i => signal[i]).Select((v, i) => v - dark[i]).ToArray();
-                }
-                var stored = _storedDark ?? ReadDark();
-                return Average(i => signal[i]).Select((v, i) => v - stored[i]).ToArray();
+                raw = Average(i => signal[i]);
+                dark = !deductDark ? null : trigMode == 1 ? Average(i => 0.0) : _storedDark ?? ReadDark();
+                var subtract = dark;
+                return raw.Select((v, i) => subtract == null ? v : v - subtract[i]).ToArray();
             }
         }
 

@@ -1,6 +1,6 @@
 // Stand-in for the spectrometer's packet-level USB serial code, which is not part of the
 // project: Form1's device commands, handed on to the simulated spectrometer through the port
-// that Serial opened.
+// that Serial opened. Built into the program with Form1, whose raw and dark frames it fills.
 using System;
 
 namespace WelraNor
@@ -25,7 +25,8 @@ namespace WelraNor
 
         /// <summary>
         /// Reads a frame with the scan count and box width of the statics into data, one value a
-        /// pixel as far as data reaches.
+        /// pixel as far as data reaches; Form1.KRaw gets the frame before the dark was subtracted
+        /// and Form1.KDark that dark.
         /// </summary>
         public bool Read_Ccd_Data(ref double[] data, bool deductDark, byte trigMode)
         {
@@ -34,6 +35,11 @@ namespace WelraNor
                 || !Serial.Port.Read_Ccd_Data(ref frame, deductDark, trigMode))
             {
                 return false;
+            }
+            CopyInto(Serial.Port.RawFrame, ref Form1.KRaw);
+            if (Serial.Port.SubtractedDark != null)
+            {
+                CopyInto(Serial.Port.SubtractedDark, ref Form1.KDark);
             }
             return CopyInto(frame, ref data);
         }
