@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using WelraNor.Common.Logger;
 
@@ -62,12 +63,29 @@ namespace WelraNor
         }
 
         /// <summary>
-        /// 返回时会建新的主界面，先前的仍隐藏着，所以关闭时结束整个程序（Form1 在关闭时保存参数）。
+        /// 光谱扫描窗口开过时由它来结束程序：它询问、保存参数后退出；用户取消时主界面留着。
+        /// </summary>
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            base.OnFormClosing(e);
+            Form1 frm = Application.OpenForms.OfType<Form1>().FirstOrDefault();
+            if (frm != null && e.CloseReason == CloseReason.UserClosing)
+            {
+                frm.Close();
+                e.Cancel = true;
+            }
+        }
+
+        /// <summary>
+        /// 返回时会建新的主界面，先前的仍隐藏着，所以关闭时结束整个程序。
         /// </summary>
         protected override void OnFormClosed(FormClosedEventArgs e)
         {
             base.OnFormClosed(e);
-            Application.Exit();
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                Application.Exit();
+            }
         }
     }
 }

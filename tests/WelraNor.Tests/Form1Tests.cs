@@ -1,9 +1,11 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
+using Domain.Services;
 using Spectrometer;
 using Xunit;
 
@@ -40,10 +42,23 @@ namespace WelraNor.Tests
         {
             MainWindow.Run(main =>
             {
+                // The two programs share one simulator in the tests: the main window, connected
+                // and between its ticks, keeps its detect timer still while Form1 works.
+                var detect = MainWindow.Field<System.Windows.Forms.Timer>(main, "deviceDetectTimer");
+                var device = (IDeviceService)typeof(FrmMainATR).GetProperty("_deviceService", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main);
+                MainWindow.Pump(() => detect.Enabled && device.IsDeviceOpen && device.GetConnectStatus());
+                detect.Stop();
                 // A message box the test does not expect is answered rather than left open.
-                using (MainWindow.Answer(DialogResult.OK))
+                try
                 {
-                    body(Ready(_form ?? (_form = Start())));
+                    using (MainWindow.Answer(DialogResult.OK))
+                    {
+                        body(Ready(_form ?? (_form = Start())));
+                    }
+                }
+                finally
+                {
+                    detect.Start();
                 }
             });
         }
@@ -163,7 +178,7 @@ namespace WelraNor.Tests
                 Single(form);
                 int peak = SimulatedSpectrometer.Instance.PeakPixels[1];
                 double subtracted = Form1.ccddata[peak];
-                Assert.True(subtracted > 5000);
+                Assert.InRange(subtracted, 5000, 100000);
                 MainWindow.Field<RadioButton>(form, "rB_Rawdata").Checked = true;
                 Assert.InRange(Form1.ccddata[peak] - subtracted, 800, 1200);
                 MainWindow.Field<RadioButton>(form, "rB_dark").Checked = true;
