@@ -117,17 +117,18 @@ namespace DevExpress.XtraEditors.Controls
         public string Description { get; set; }
     }
 
-    public class RadioGroupItemCollection : Collection<RadioGroupItem>
+    /// <summary>Items of an editor, which rebuilds its list when they change.</summary>
+    public class EditorItemCollection<T> : Collection<T>
     {
         internal event EventHandler Changed;
 
-        public void AddRange(RadioGroupItem[] items)
+        public void AddRange(T[] items)
         {
-            foreach (RadioGroupItem i in items)
+            foreach (T i in items)
                 Add(i);
         }
 
-        protected override void InsertItem(int index, RadioGroupItem item)
+        protected override void InsertItem(int index, T item)
         {
             base.InsertItem(index, item);
             Changed?.Invoke(this, EventArgs.Empty);
@@ -140,27 +141,12 @@ namespace DevExpress.XtraEditors.Controls
         }
     }
 
-    public class ComboBoxItemCollection : Collection<object>
+    public class RadioGroupItemCollection : EditorItemCollection<RadioGroupItem>
     {
-        internal event EventHandler Changed;
+    }
 
-        public void AddRange(object[] items)
-        {
-            foreach (object i in items)
-                Add(i);
-        }
-
-        protected override void InsertItem(int index, object item)
-        {
-            base.InsertItem(index, item);
-            Changed?.Invoke(this, EventArgs.Empty);
-        }
-
-        protected override void ClearItems()
-        {
-            base.ClearItems();
-            Changed?.Invoke(this, EventArgs.Empty);
-        }
+    public class ComboBoxItemCollection : EditorItemCollection<object>
+    {
     }
 
     public class CheckedListBoxItem
