@@ -151,7 +151,7 @@ namespace WelraNor
 
             if (sender is DevExpress.XtraEditors.ButtonEdit)
             {
-                string temptext = (sender as DevExpress.XtraEditors.ButtonEdit).EditValue.ToString();
+                string temptext = (sender as DevExpress.XtraEditors.ButtonEdit).EditValue?.ToString() ?? "";
                 var selectRowIndex = gdvw_SpectraHistory.FocusedRowHandle;
 
                 // A blank or whitespace-only name is rejected before anything is saved.

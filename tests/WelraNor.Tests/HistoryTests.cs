@@ -132,6 +132,8 @@ namespace WelraNor.Tests
                 var functions = DomainServices.Get<IProbeFunctionService>();
                 using (MainWindow.Answer(DialogResult.OK))
                 {
+                    MainWindow.Call(form, "repitbtnedit_SaveAsFun_ButtonClick", new ButtonEdit(), null);
+                    Assert.Null(new Dal_SpectrumTestRecord().GetSpectrumTestRecordById(record._id).ScanProgramme);
                     MainWindow.Call(form, "repitbtnedit_SaveAsFun_ButtonClick", new ButtonEdit { EditValue = "history " + record._id }, null);
                     var saved = functions.GetFunctions(x => x.Name == "history " + record._id).Single();
                     Assert.Equal(record.IntegralTime, saved.IntegrationTime);
@@ -142,6 +144,22 @@ namespace WelraNor.Tests
                     functions.Delete(saved.ProbeFunctionId);
                 }
                 MainWindow.Field<DockPanel>(form, "dockpanel_historyRecord").HideImmediately();
+            });
+        }
+
+        [Fact]
+        public void HistoryPanelClosedAndShownAgainOpensAsAtStartOverTheChart()
+        {
+            MainWindow.Run(form =>
+            {
+                var panel = MainWindow.Field<DockPanel>(form, "dockpanel_historyRecord");
+                panel.Show();
+                var height = panel.Height;
+                panel.Visibility = DockVisibility.Hidden;
+                MainWindow.Call(form, "barbtn_History_ItemClick", null, null);
+                Assert.Equal(height, panel.Height);
+                panel.HideImmediately();
+                Assert.True(MainWindow.Field<Control>(form, "z1").Height > height);
             });
         }
 

@@ -410,7 +410,8 @@ namespace DevExpress.XtraBars.Docking
             {
                 home = Parent;
                 homeIndex = Parent.Controls.GetChildIndex(this);
-                AutoHideExtent = RootSide() == DockingStyle.Left || RootSide() == DockingStyle.Right ? Width : Height;
+                if (Visible)
+                    AutoHideExtent = RootSide() == DockingStyle.Left || RootSide() == DockingStyle.Right ? Width : Height;
                 Parent.Controls.Remove(this);
             }
         }
