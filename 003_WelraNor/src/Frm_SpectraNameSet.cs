@@ -69,23 +69,30 @@ namespace WelraNor
         }
 
         /// <summary>
-        /// 按当前输入生成第 1 个光谱的名称；日期格式无效时显示提示
+        /// 按当前输入生成第 1 个光谱的名称；日期格式无效时显示提示并返回 false
         /// </summary>
-        private void ShowExample()
+        private bool ShowExample()
         {
             try
             {
                 string date = string.IsNullOrEmpty(cboDtFormat.Text) ? string.Empty : DateTime.Now.ToString(cboDtFormat.Text);
                 lblExample.Text = txtPrefix.Text + txtSplit1.Text + date + txtSplit2.Text + "1".PadLeft((int)numSerialLength.Value, '0');
+                return true;
             }
             catch (FormatException)
             {
                 lblExample.Text = PubCls.SysLanguage == LanguageType.zh ? "日期格式无效" : "Invalid date format";
+                return false;
             }
         }
 
         private void btnSave_Click(object sender, EventArgs e)
         {
+            if (!ShowExample())
+            {
+                DevExpress.XtraEditors.XtraMessageBox.Show(lblExample.Text);
+                return;
+            }
             Setting setting = _settingService.Value;
             setting.SysSpectraNameRule = new SpectraNameRule()
             {

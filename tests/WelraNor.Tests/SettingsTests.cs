@@ -64,6 +64,13 @@ namespace WelraNor.Tests
                     using (var frm = new Frm_SpectraNameSet())
                     {
                         frm.Show();
+                        MainWindow.Field<ComboBox>(frm, "cboDtFormat").Text = "Q";
+                        using (MainWindow.Answer(DialogResult.OK))
+                        {
+                            MainWindow.Call(frm, "btnSave_Click", null, EventArgs.Empty);
+                        }
+                        Assert.True(frm.Visible);
+                        Assert.Equal(rule?.prefixDtFormat, setting.Value.SysSpectraNameRule?.prefixDtFormat);
                         MainWindow.Field<TextBox>(frm, "txtPrefix").Text = "PS";
                         MainWindow.Field<TextBox>(frm, "txtSplit1").Text = "-";
                         MainWindow.Field<ComboBox>(frm, "cboDtFormat").Text = "yyyyMMdd";
