@@ -78,11 +78,15 @@ namespace WelraNor.Tests
             MainWindow.Run(form =>
             {
                 var record = ScanAndOpenHistory(form);
-                record.Remark = "remark";
-                MainWindow.Call(form, "gdvw_SpectraHistory_CellValueChanged", MainWindow.Field<GridView>(form, "gdvw_SpectraHistory"),
-                    new CellValueChangedEventArgs(0, MainWindow.Field<GridColumn>(form, "gdcol_Remark"), "remark"));
+                // Many edits in a row, each writing the whole list.
+                for (int i = 0; i <= 100; i++)
+                {
+                    record.Remark = "remark" + i;
+                    MainWindow.Call(form, "gdvw_SpectraHistory_CellValueChanged", MainWindow.Field<GridView>(form, "gdvw_SpectraHistory"),
+                        new CellValueChangedEventArgs(0, MainWindow.Field<GridColumn>(form, "gdcol_Remark"), record.Remark));
+                }
 
-                Assert.Equal("remark", new Dal_SpectrumTestRecord().GetSpectrumTestRecordById(record._id).Remark);
+                Assert.Equal("remark100", new Dal_SpectrumTestRecord().GetSpectrumTestRecordById(record._id).Remark);
                 var stored = DomainServices.Repository().Get(record.SpectrumId);
                 Assert.Equal(record.SpectrumDataId, stored.SpectrumDataId);
                 Assert.Equal(record.SpectrumScanData.Raw, stored.SpectrumData.Raw);

@@ -21,12 +21,20 @@ namespace Domain.DataAccess
             {
                 if (_database == null)
                 {
-                    var file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WelraNor.db");
-                    _database = new LiteDatabase(new ConnectionString { Filename = file, Connection = ConnectionType.Shared });
+                    // One stream per file, handed in: LiteDB's own separate reading and writing
+                    // streams fall out of step under Mono, and its checkpoint then fails
+                    // ("ReadFull must read PAGE_SIZE bytes").
+                    var file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WelraNor");
+                    _database = new LiteDatabase(Open(file + ".db"), null, Open(file + "-log.db"));
                     RegisterPretreatStack(_database.Mapper);
                 }
                 return _database;
             }
+        }
+
+        private static FileStream Open(string file)
+        {
+            return new FileStream(file, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.Read);
         }
 
         /// <summary>

@@ -393,11 +393,17 @@ namespace DevExpress.XtraGrid.Views.Base
             if (editor == null)
                 return;
             inplace = null;
-            if (keep && CanEdit(inplaceColumn) && !Equals(editor.EditValue, inplaceStart) && inplaceRow < rows.Count)
-                SetCellValue(inplaceRow, inplaceColumn, editor.EditValue);
-            if (grid != null)
-                grid.Controls.Remove(editor);
-            editor.Dispose();
+            try
+            {
+                if (keep && CanEdit(inplaceColumn) && !Equals(editor.EditValue, inplaceStart) && inplaceRow < rows.Count)
+                    SetCellValue(inplaceRow, inplaceColumn, editor.EditValue);
+            }
+            finally
+            {
+                if (grid != null)
+                    grid.Controls.Remove(editor);
+                editor.Dispose();
+            }
         }
 
         private static PropertyDescriptor FieldOf(object row, string fieldName)
