@@ -5,6 +5,7 @@ using Domain.Model;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.IO;
 using System.Windows.Forms;
 using WelraNor.SpectralFunction;
 using Xunit;
@@ -152,6 +153,8 @@ namespace WelraNor.Tests
                     MainWindow.Field<ComboBoxEdit>(dialog, "comboBoxRight").EditValue = shorter.Name;
                     Click(dialog, "btnDo_Click");
                     Assert.False(MainWindow.Field<SimpleButton>(dialog, "btnUndo").Enabled);
+                    var log = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "logs", DateTime.Now.ToString("yyyy-MM-dd") + ".log");
+                    Assert.Contains("Left length not equal to right length!", File.ReadAllText(log));
                 });
                 Assert.Equal(S_WAVE, Chart(form, left));
             });
