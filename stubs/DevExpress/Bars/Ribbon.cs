@@ -107,7 +107,12 @@ namespace DevExpress.XtraBars.Ribbon
             Toolbar = new RibbonQuickAccessToolbar();
             ExpandCollapseItem = new BarButtonItem();
             tabs = new ToolStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden, ShowItemToolTips = false };
-            content = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false, AutoScroll = true };
+            content = new FlowLayoutPanel { Dock = DockStyle.Fill };
+            // Groups that don't fit the width wrap to another row, and the ribbon grows to show them.
+            content.Layout += delegate
+            {
+                Height = tabs.Height + Math.Max(BarViews.LargeHeight + 26, content.GetPreferredSize(new Size(content.Width, 0)).Height);
+            };
             Controls.Add(content);
             Controls.Add(tabs);
             Dock = DockStyle.Top;
