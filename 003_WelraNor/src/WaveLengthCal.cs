@@ -1,7 +1,9 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
+using Algorithm;
 
 namespace WelraNor
 {
@@ -69,68 +71,14 @@ namespace WelraNor
         }
 
         /// <summary>
-        /// 列主元高斯消元解 nPeakNumber 个标定点的多项式（次数 nPeakNumber - 1），
-        /// 拉曼位移先换成波长；像素先缩放到 [0,1] 求解，再换回原像素的系数。
+        /// 由 nPeakNumber 个标定点拟合多项式（次数 nPeakNumber - 1，FittingFunct.PolyFit），
+        /// 拉曼位移先换成波长。
         /// </summary>
         public void Gauss()
         {
-            int n = nPeakNumber;
-            double scale = 1;
-            for (int i = 0; i < n; i++)
-            {
-                scale = Math.Max(scale, Math.Abs(pixel[i]));
-            }
-            double[,] a = new double[n, n + 1];
-            for (int i = 0; i < n; i++)
-            {
-                double p = 1;
-                for (int j = 0; j < n; j++)
-                {
-                    a[i, j] = p;
-                    p *= pixel[i] / scale;
-                }
-                a[i, n] = 1e7 / (1e7 / LASER - wavenum[i]);
-            }
-            for (int k = 0; k < n; k++)
-            {
-                int max = k;
-                for (int i = k + 1; i < n; i++)
-                {
-                    if (Math.Abs(a[i, k]) > Math.Abs(a[max, k]))
-                    {
-                        max = i;
-                    }
-                }
-                for (int j = k; j <= n; j++)
-                {
-                    double t = a[k, j];
-                    a[k, j] = a[max, j];
-                    a[max, j] = t;
-                }
-                for (int i = k + 1; i < n; i++)
-                {
-                    double f = a[i, k] / a[k, k];
-                    for (int j = k; j <= n; j++)
-                    {
-                        a[i, j] -= f * a[k, j];
-                    }
-                }
-            }
-            for (int k = n - 1; k >= 0; k--)
-            {
-                double s = a[k, n];
-                for (int j = k + 1; j < n; j++)
-                {
-                    s -= a[k, j] * coneff[j];
-                }
-                coneff[k] = s / a[k, k];
-            }
-            double sp = 1;
-            for (int j = 0; j < n; j++)
-            {
-                coneff[j] /= sp;
-                sp *= scale;
-            }
+            double[] x = pixel.Take(nPeakNumber).ToArray();
+            double[] y = wavenum.Take(nPeakNumber).Select(w => 1e7 / (1e7 / LASER - w)).ToArray();
+            Array.Copy(FittingFunct.PolyFit(x, y, nPeakNumber - 1), coneff, nPeakNumber);
         }
 
         /// <summary>
@@ -161,20 +109,15 @@ namespace WelraNor
                 MessageBox.Show(en ? "At least two calibration points are needed" : "至少需要两个标定点", en ? "Message" : "提示信息");
                 return false;
             }
+            if (px.Take(n).Distinct().Count() < n)
+            {
+                MessageBox.Show(en ? "Calibration pixels must differ" : "标定点的像素不能重复", en ? "Message" : "提示信息");
+                return false;
+            }
             nPeakNumber = n;
             Array.Copy(px, pixel, n);
             Array.Copy(wn, wavenum, n);
             Gauss();
-            for (int j = 0; j < n; j++)
-            {
-                if (double.IsNaN(coneff[j]) || double.IsInfinity(coneff[j]))
-                {
-                    nPeakNumber = 0;
-                    tb_result.Text = "";
-                    MessageBox.Show(en ? "Calibration pixels must differ" : "标定点的像素不能重复", en ? "Message" : "提示信息");
-                    return false;
-                }
-            }
             Show_Result();
             return true;
         }

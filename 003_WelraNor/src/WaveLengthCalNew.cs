@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
+using Algorithm;
 using Domain.Model;
 using Domain.Services;
 using Domain.Setting;
@@ -130,7 +131,7 @@ namespace WelraNor
             }
             CalibrationCoeff coeff = new CalibrationCoeff()
             {
-                Coeff = Gauss(pixels, wavelengths, Math.Min(peaks.Count - 1, MaxOrder)),
+                Coeff = FittingFunct.PolyFit(pixels, wavelengths, Math.Min(peaks.Count - 1, MaxOrder)),
                 LaserWavelength = laser
             };
             StringBuilder sb = new StringBuilder();
@@ -144,54 +145,6 @@ namespace WelraNor
                 sb.AppendLine(p[0] + ": " + (coeff.RamanShift(p[0]) - p[1]).ToString("f3"));
             }
             txtResult.Text = sb.ToString();
-            return coeff;
-        }
-
-        /// <summary>
-        /// 最小二乘多项式拟合：像素先缩放到 [-1, 1]，正规方程用列主元高斯消元求解，返回常数项在前的系数
-        /// </summary>
-        private static double[] Gauss(double[] x, double[] y, int order)
-        {
-            int n = order + 1;
-            double scale = x.Max(v => Math.Abs(v));
-            double[,] a = new double[n, n + 1];
-            for (int k = 0; k < x.Length; k++)
-            {
-                for (int i = 0; i < n; i++)
-                {
-                    for (int j = 0; j < n; j++)
-                    {
-                        a[i, j] += Math.Pow(x[k] / scale, i + j);
-                    }
-                    a[i, n] += y[k] * Math.Pow(x[k] / scale, i);
-                }
-            }
-            for (int col = 0; col < n; col++)
-            {
-                int pivot = col;
-                for (int r = col + 1; r < n; r++)
-                {
-                    if (Math.Abs(a[r, col]) > Math.Abs(a[pivot, col])) pivot = r;
-                }
-                for (int c = 0; c <= n; c++)
-                {
-                    double t = a[col, c]; a[col, c] = a[pivot, c]; a[pivot, c] = t;
-                }
-                for (int r = 0; r < n; r++)
-                {
-                    if (r == col) continue;
-                    double f = a[r, col] / a[col, col];
-                    for (int c = col; c <= n; c++)
-                    {
-                        a[r, c] -= f * a[col, c];
-                    }
-                }
-            }
-            double[] coeff = new double[n];
-            for (int i = 0; i < n; i++)
-            {
-                coeff[i] = a[i, n] / a[i, i] / Math.Pow(scale, i);
-            }
             return coeff;
         }
 

@@ -71,20 +71,26 @@ namespace Algorithm
         }
 
         /// <summary>
-        /// Least-squares polynomial, constant term first, from the normal equations.
+        /// Least-squares polynomial, constant term first, from the normal equations; x is scaled
+        /// into [-1, 1] for the solve and the coefficients are given for x itself.
         /// </summary>
-        private static double[] PolyFit(double[] x, double[] y, int order)
+        public static double[] PolyFit(double[] x, double[] y, int order)
         {
             int n = order + 1;
             var a = new double[n, n + 1];
             var powers = new double[2 * n - 1];
+            double scale = 1;
+            foreach (double v in x)
+            {
+                scale = Math.Max(scale, Math.Abs(v));
+            }
             for (int i = 0; i < x.Length; i++)
             {
                 double p = 1;
                 for (int k = 0; k < powers.Length; k++)
                 {
                     powers[k] = p;
-                    p *= x[i];
+                    p *= x[i] / scale;
                 }
                 for (int r = 0; r < n; r++)
                 {
@@ -121,7 +127,7 @@ namespace Algorithm
             var coeff = new double[n];
             for (int r = 0; r < n; r++)
             {
-                coeff[r] = a[r, r] == 0 ? 0 : a[r, n] / a[r, r];
+                coeff[r] = a[r, r] == 0 ? 0 : a[r, n] / a[r, r] / Math.Pow(scale, r);
             }
             return coeff;
         }
