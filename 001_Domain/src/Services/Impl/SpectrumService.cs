@@ -101,8 +101,7 @@ namespace Domain.Services.Impl
 
         private double[] DoDerivative(double[] data, DerivativeType type, int order)
         {
-            IDerivative derivative = type == DerivativeType.PointDiff ? _derivatives.OfType<PointDiffDerivative>().First()
-                : type == DerivativeType.Differential ? (IDerivative)_derivatives.OfType<DifferentialDerivative>().First()
+            IDerivative derivative = type == DerivativeType.Differential ? (IDerivative)_derivatives.OfType<DifferentialDerivative>().First()
                 : _derivatives.OfType<SavitzkyGolayDerivative>().First();
             for (int i = 0; i < order; i++)
             {
