@@ -32,7 +32,6 @@ namespace Domain.Services
         public bool Ld_On { get { return _device.LaserOn; } }
         public int Scan_Time { get { return _device.ScanCount; } }
         public int Box_Width { get { return _device.BoxWidth; } }
-        public int Tec_Temp { get { return _device.TecSetPoint; } }
 
         public bool IsConnected
         {

@@ -29,7 +29,6 @@ namespace Spectrometer
 
         private readonly object _lock = new object();
         private readonly Random _random = new Random();
-        private bool _pulled;
         private bool _wasPlugged = true;
         private double[] _storedDark;
         private double _tecStart = 25;
@@ -66,18 +65,13 @@ namespace Spectrometer
             }
         }
 
-        public int[] PeakPixels
-        {
-            get { return PeakShares.Select(s => (int)Math.Round(s * PixelCount)).ToArray(); }
-        }
-
         public bool Plugged
         {
             get
             {
                 lock (_lock)
                 {
-                    bool now = !_pulled && !File.Exists(UnplugFile);
+                    bool now = !File.Exists(UnplugFile);
                     if (_wasPlugged && !now)
                     {
                         PlugCount++;
@@ -87,17 +81,6 @@ namespace Spectrometer
                     return now;
                 }
             }
-        }
-
-        public void Unplug()
-        {
-            _pulled = true;
-            var plugged = Plugged;
-        }
-
-        public void PlugIn()
-        {
-            _pulled = false;
         }
 
         /// <summary>

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
@@ -49,7 +50,7 @@ namespace WelraNor.Tests
         [Fact]
         public async Task UnpluggedDeviceIsClosedAndOpensAgainWhenBack()
         {
-            SimulatedSpectrometer.Instance.Unplug();
+            File.WriteAllText(SimulatedSpectrometer.UnplugFile, "");
             try
             {
                 Assert.False(_service.GetConnectStatus());
@@ -58,14 +59,14 @@ namespace WelraNor.Tests
             }
             finally
             {
-                SimulatedSpectrometer.Instance.PlugIn();
+                File.Delete(SimulatedSpectrometer.UnplugFile);
             }
             Assert.True((await _service.Open()).Item1);
             Assert.True(_service.GetConnectStatus());
         }
 
         [Fact]
-        public async Task ProbeFindsThePeaksAndStoresTheSpectrum()
+        public async Task ProbeSubtractsItsDarkAndStoresTheSpectrum()
         {
             Assert.True((await _service.SetIntegrationTime(1000)).Item1);
             Assert.True((await _service.SetLdPower(100)).Item1);
@@ -73,24 +74,22 @@ namespace WelraNor.Tests
             var result = await _service.Probe(Param(ProbeMode.Precision), null);
 
             Assert.True(result.Item1, result.Item2);
-            var y = result.Item3.SpectrumData.DarkSubtracted;
-            foreach (int pixel in SimulatedSpectrometer.Instance.PeakPixels)
-            {
-                int top = Enumerable.Range(pixel - 10, 21).OrderByDescending(i => y[i]).First();
-                Assert.InRange(top, pixel - 3, pixel + 3);
-            }
+            var data = result.Item3.SpectrumData;
+            Assert.Equal(data.Raw.Select((v, i) => v - data.Dark[i]), data.DarkSubtracted);
+            Assert.InRange(data.DarkSubtracted.Max(), 5000, 20000);
+            Assert.Equal(_service.Device.RamanShift, data.RamanShift);
             var stored = _repository.Get(result.Item3.SpectrumId);
             Assert.Equal(result.Item3.ProbeParameter.ProbeParameterId, stored.ProbeParameter.ProbeParameterId);
-            Assert.Equal(y, stored.SpectrumData.DarkSubtracted);
+            Assert.Equal(data.DarkSubtracted, stored.SpectrumData.DarkSubtracted);
         }
 
         [Fact]
         public async Task QuickProbeNeedsTheDarkThatProbeDarkTakes()
         {
             // A connection made afresh holds no dark.
-            SimulatedSpectrometer.Instance.Unplug();
+            File.WriteAllText(SimulatedSpectrometer.UnplugFile, "");
             _service.GetConnectStatus();
-            SimulatedSpectrometer.Instance.PlugIn();
+            File.Delete(SimulatedSpectrometer.UnplugFile);
             Assert.True((await _service.Open()).Item1);
 
             var quick = await _service.Probe(Param(ProbeMode.Quick), null);

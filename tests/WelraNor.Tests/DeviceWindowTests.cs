@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Common.Global;
@@ -62,7 +63,7 @@ namespace WelraNor.Tests
             MainWindow.Run(form =>
             {
                 var connect = MainWindow.Field<LabelControl>(form, "lblConnectValue");
-                SimulatedSpectrometer.Instance.Unplug();
+                File.WriteAllText(SimulatedSpectrometer.UnplugFile, "");
                 try
                 {
                     MainWindow.Pump(() => connect.Text == Text("Msg_DeviceStatus_Off"));
@@ -70,7 +71,7 @@ namespace WelraNor.Tests
                 }
                 finally
                 {
-                    SimulatedSpectrometer.Instance.PlugIn();
+                    File.Delete(SimulatedSpectrometer.UnplugFile);
                 }
                 MainWindow.Pump(() => connect.Text == Text("Msg_DeviceStatus_On"));
                 Assert.Equal("ATR3000", MainWindow.Field<LabelControl>(form, "lblDeviceModelValue").Text);

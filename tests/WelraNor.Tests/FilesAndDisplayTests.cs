@@ -126,7 +126,7 @@ namespace WelraNor.Tests
                     second.ContextMenuStrip.Show(Tree(form), 0, 0);
                     second.ContextMenuStrip.Items[0].PerformClick();
                     Assert.Equal(2, Tree(form).Nodes[0].Nodes.Count);
-                    Call(form, "barbtn_ClearChart_ItemClick", null, new ItemClickEventArgs(Field<BarButtonItem>(form, "barbtn_ClearChart"), null));
+                    Call(form, "barbtn_ClearChart_ItemClick", null, new ItemClickEventArgs(Field<BarButtonItem>(form, "barbtn_ClearChart")));
                 }
                 Assert.Empty(Tree(form).Nodes[0].Nodes);
                 Assert.Empty(z1.GraphPane.CurveList);

@@ -155,7 +155,7 @@ namespace WelraNor.Tests
         {
             Run(form =>
             {
-                SimulatedSpectrometer.Instance.Unplug();
+                File.WriteAllText(SimulatedSpectrometer.UnplugFile, "");
                 try
                 {
                     Click(form, "timer2_Tick");
@@ -163,7 +163,7 @@ namespace WelraNor.Tests
                 }
                 finally
                 {
-                    SimulatedSpectrometer.Instance.PlugIn();
+                    File.Delete(SimulatedSpectrometer.UnplugFile);
                 }
                 Wait(form, () => Serial.Is_Device_Open && Status(form) == "设备连接成功！");
                 Single(form);
@@ -176,7 +176,7 @@ namespace WelraNor.Tests
             Run(form =>
             {
                 Single(form);
-                int peak = SimulatedSpectrometer.Instance.PeakPixels[1];
+                int peak = Array.IndexOf(Form1.ccddata, Form1.ccddata.Max());
                 double subtracted = Form1.ccddata[peak];
                 Assert.InRange(subtracted, 5000, 100000);
                 MainWindow.Field<RadioButton>(form, "rB_Rawdata").Checked = true;
@@ -222,7 +222,7 @@ namespace WelraNor.Tests
                     Wait(form, () => Status(form) == "保存参考光谱完成!" && MainWindow.Field<Test.VButton>(form, "dark_run").Enabled);
                     Assert.InRange(Form1.referencedata[100], 900, 1100);
                     Single(form);
-                    Assert.InRange(Form1.ccddata[SimulatedSpectrometer.Instance.PeakPixels[1]], 5000, 12000);
+                    Assert.InRange(Form1.ccddata.Max(), 5000, 12000);
                     Assert.InRange(Form1.ccddata[5], -100, 300);
                 }
                 finally

@@ -9,7 +9,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using Domain.Model;
 using Domain.Services;
-using Spectrometer;
 using Xunit;
 
 namespace WelraNor.Tests
@@ -258,7 +257,7 @@ namespace WelraNor.Tests
             var param = new ProbeParameter { ProbeMode = ProbeMode.Precision, IntegrationTime = 1000, AvgTime = 1 };
             Assert.True((await device.Open()).Item1);
             var y = (await device.Probe(param, null)).Item3.SpectrumData.DarkSubtracted;
-            int[] pixels = SimulatedSpectrometer.Instance.PeakPixels.Take(4).Select(p => Enumerable.Range(p - 10, 21).OrderByDescending(i => y[i]).First()).ToArray();
+            int[] pixels = Enumerable.Range(10, y.Length - 20).Where(i => y[i] > y.Max() / 4 && y[i] == y.Skip(i - 10).Take(21).Max()).Take(4).ToArray();
             double[] known = { 850, 1460, 1980, 2440 };
             try
             {

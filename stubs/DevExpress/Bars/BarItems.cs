@@ -18,23 +18,20 @@ namespace DevExpress.XtraBars
 
     public enum BarItemLinkAlignment { Default, Left, Right }
 
-    public enum BarMenuMerge { Add, MergeItems }
+    public enum BarMenuMerge { MergeItems }
 
-    public enum BarItemPaintStyle { Standard, CaptionGlyph }
+    public enum BarItemPaintStyle { CaptionGlyph }
 
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
     public class ItemClickEventArgs : EventArgs
     {
-        public ItemClickEventArgs(BarItem item, BarItemLink link)
+        public ItemClickEventArgs(BarItem item)
         {
             Item = item;
-            Link = link;
         }
 
         public BarItem Item { get; private set; }
-
-        public BarItemLink Link { get; private set; }
     }
 
     /// <summary>Appearances of an item in its states.</summary>
@@ -81,10 +78,7 @@ namespace DevExpress.XtraBars
     {
         public BarShortcut(Keys key)
         {
-            Key = key;
         }
-
-        public Keys Key { get; private set; }
     }
 
     /// <summary>
@@ -191,9 +185,9 @@ namespace DevExpress.XtraBars
         }
 
         /// <summary>What a click on one of the item's controls does.</summary>
-        internal virtual void PerformClick(BarItemLink link)
+        internal virtual void PerformClick()
         {
-            ItemClick?.Invoke(this, new ItemClickEventArgs(this, link));
+            ItemClick?.Invoke(this, new ItemClickEventArgs(this));
         }
 
         /// <summary>The control that shows a link in a ribbon group or status bar; null shows nothing.</summary>
@@ -237,11 +231,11 @@ namespace DevExpress.XtraBars
             get { return ButtonStyle == BarButtonStyle.Check && down; }
         }
 
-        internal override void PerformClick(BarItemLink link)
+        internal override void PerformClick()
         {
             if (ButtonStyle == BarButtonStyle.Check)
                 Down = !down;
-            base.PerformClick(link);
+            base.PerformClick();
         }
     }
 
@@ -258,7 +252,7 @@ namespace DevExpress.XtraBars
                     return;
                 isChecked = value;
                 OnChanged();
-                CheckedChanged?.Invoke(this, new ItemClickEventArgs(this, null));
+                CheckedChanged?.Invoke(this, new ItemClickEventArgs(this));
             }
         }
 
@@ -269,10 +263,10 @@ namespace DevExpress.XtraBars
             get { return isChecked; }
         }
 
-        internal override void PerformClick(BarItemLink link)
+        internal override void PerformClick()
         {
             Checked = !isChecked;
-            base.PerformClick(link);
+            base.PerformClick();
         }
     }
 

@@ -75,7 +75,7 @@ namespace DevExpress.XtraBars
             button.FlatStyle = FlatStyle.Flat;
             button.UseVisualStyleBackColor = false;
             button.TextImageRelation = large ? TextImageRelation.ImageAboveText : TextImageRelation.ImageBeforeText;
-            button.Click += delegate { item.PerformClick(link); };
+            button.Click += delegate { item.PerformClick(); };
             Bind(item, button, delegate
             {
                 bool down = item.IsDown;
@@ -148,7 +148,7 @@ namespace DevExpress.XtraBars
         internal static ToolStripMenuItem CreateMenuItem(BarItem item, BarItemLink link)
         {
             ToolStripMenuItem menuItem = new ToolStripMenuItem();
-            menuItem.Click += delegate { item.PerformClick(link); };
+            menuItem.Click += delegate { item.PerformClick(); };
             Bind(item, menuItem, delegate
             {
                 menuItem.Text = item.Caption;

@@ -2,5 +2,5 @@
 namespace DevExpress.Data
 {
     /// <summary>The value type of a grid column that is not bound to a data field.</summary>
-    public enum UnboundColumnType { Bound, String }
+    public enum UnboundColumnType { String }
 }

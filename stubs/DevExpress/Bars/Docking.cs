@@ -11,7 +11,7 @@ namespace DevExpress.XtraBars.Docking
 
     public enum DockVisibility { Visible, Hidden, AutoHide }
 
-    public enum TabsPosition { Bottom, Top }
+    public enum TabsPosition { Top }
 
     public delegate void DockPanelEventHandler(object sender, DockPanelEventArgs e);
 
@@ -21,26 +21,16 @@ namespace DevExpress.XtraBars.Docking
 
     public class DockPanelEventArgs : EventArgs
     {
-        public DockPanelEventArgs(DockPanel panel)
-        {
-            Panel = panel;
-        }
-
-        public DockPanel Panel { get; private set; }
     }
 
     public class DockPanelCancelEventArgs : DockPanelEventArgs
     {
-        public DockPanelCancelEventArgs(DockPanel panel) : base(panel)
-        {
-        }
-
         public bool Cancel { get; set; }
     }
 
     public class VisibilityChangedEventArgs : DockPanelEventArgs
     {
-        public VisibilityChangedEventArgs(DockPanel panel, DockVisibility visibility) : base(panel)
+        public VisibilityChangedEventArgs(DockVisibility visibility)
         {
             Visibility = visibility;
         }
@@ -210,7 +200,7 @@ namespace DevExpress.XtraBars.Docking
                     return;
                 visibility = value;
                 Apply();
-                VisibilityChanged?.Invoke(this, new VisibilityChangedEventArgs(this, value));
+                VisibilityChanged?.Invoke(this, new VisibilityChangedEventArgs(value));
             }
         }
 
@@ -278,12 +268,12 @@ namespace DevExpress.XtraBars.Docking
             AutoHideContainer host = Parent as AutoHideContainer;
             if (host == null)
                 return;
-            DockPanelCancelEventArgs e = new DockPanelCancelEventArgs(this);
+            DockPanelCancelEventArgs e = new DockPanelCancelEventArgs();
             Expanding?.Invoke(this, e);
             if (e.Cancel)
                 return;
             host.Expand(this);
-            Expanded?.Invoke(this, new DockPanelEventArgs(this));
+            Expanded?.Invoke(this, new DockPanelEventArgs());
         }
 
         internal void SetHidden()

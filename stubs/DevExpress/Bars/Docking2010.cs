@@ -78,7 +78,7 @@ namespace DevExpress.XtraBars.Docking2010.Views
 {
     public enum FloatingDocumentContainer { Default, DocumentsHost }
 
-    public enum PropertiesRestoreMode { All, None }
+    public enum PropertiesRestoreMode { None }
 
     public class OptionsLayout
     {

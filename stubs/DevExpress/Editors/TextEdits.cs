@@ -183,10 +183,6 @@ namespace DevExpress.XtraEditors
     {
         private readonly NumericUpDown spin = new NumericUpDown();
 
-        public SpinEdit() : this(new RepositoryItemSpinEdit())
-        {
-        }
-
         internal SpinEdit(RepositoryItemSpinEdit item) : base(item)
         {
             spin.ValueChanged += delegate

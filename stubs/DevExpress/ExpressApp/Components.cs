@@ -128,20 +128,15 @@ namespace DevExpress.ExpressApp.Win.Templates
 
 namespace DevExpress.ExpressApp.Win.Templates.Utils
 {
-    /// <summary>Status messages of the window for its status bar container.</summary>
+    /// <summary>Takes the window's status messages; nothing shows them.</summary>
     public class StatusMessagesHelper
     {
-        private readonly BarLinkContainerExItem container;
-        private ICollection<string> messages;
-
         public StatusMessagesHelper(BarLinkContainerExItem container)
         {
-            this.container = container;
         }
 
         public void SetMessages(ICollection<string> messages)
         {
-            this.messages = messages;
         }
     }
 }

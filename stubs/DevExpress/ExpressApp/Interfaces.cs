@@ -60,10 +60,7 @@ namespace DevExpress.ExpressApp.Templates
     {
         public TemplateViewChangedEventArgs(View view)
         {
-            View = view;
         }
-
-        public View View { get; private set; }
     }
 
     public interface ISupportViewChanged
