@@ -40,7 +40,7 @@ namespace WelraNor.Tests
             Run(form =>
             {
                 ClearWithRoomForFive(form);
-                using (AnswerDialogs(string.Join(" ", new[] { "two.txt", "five.txt", "ethanol.txt", "acetone.csv", "broken.csv" }.Select(f => "\"" + Path.Combine(_dir, f) + "\""))))
+                using (MainWindow.AnswerDialogs(string.Join(" ", new[] { "two.txt", "five.txt", "ethanol.txt", "acetone.csv", "broken.csv" }.Select(f => "\"" + Path.Combine(_dir, f) + "\"")), _messages))
                 {
                     Call(form, "barbtn_SpectraDataLoad_ItemClick", null, null);
                 }
@@ -85,7 +85,7 @@ namespace WelraNor.Tests
                 var png = Path.Combine(_dir, "shot.png");
                 var bounds = form.Bounds;
                 form.Bounds = new System.Drawing.Rectangle(20, 20, 600, 400);
-                using (AnswerDialogs("\"" + png + "\""))
+                using (MainWindow.AnswerDialogs("\"" + png + "\"", _messages))
                 {
                     Call(form, "barbtn_CutScreen_ItemClick", null, null);
                 }
@@ -157,36 +157,5 @@ namespace WelraNor.Tests
             var opened = new SpectrumFileService(DomainServices.Get<SaveProviderFactory>()).Open(files.Select(f => Path.Combine(_dir, f)).ToList());
             Call(form, "LoadTreeView", opened.ToList(), false);
         }
-
-        /// <summary>
-        /// Answers the dialogs that open over the window as a user would: a file dialog gets the names
-        /// typed into its name box and accepted, a message box is read and closed with OK.
-        /// </summary>
-        private IDisposable AnswerDialogs(string fileNames)
-        {
-            var timer = new Timer { Interval = 50 };
-            var answered = new HashSet<Form>();
-            timer.Tick += (s, e) =>
-            {
-                foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && answered.Add(f)).ToList())
-                {
-                    var nameBox = All(dialog).OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
-                    if (nameBox != null)
-                    {
-                        nameBox.Text = fileNames;
-                        dialog.BeginInvoke(new Action(() => ((Button)dialog.AcceptButton).PerformClick()));
-                    }
-                    else
-                    {
-                        _messages.Add(string.Join(" ", All(dialog).OfType<System.Windows.Forms.Label>().Select(l => l.Text)));
-                        dialog.DialogResult = DialogResult.OK;
-                    }
-                }
-            };
-            timer.Start();
-            return timer;
-        }
-
-        private static IEnumerable<Control> All(Control control) => control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
     }
 }

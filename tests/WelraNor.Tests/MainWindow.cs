@@ -3,6 +3,7 @@ using DevExpress.XtraEditors.Controls;
 using Domain.Setting;
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
@@ -180,5 +181,37 @@ namespace WelraNor.Tests
             timer.Start();
             return timer;
         }
+
+        /// <summary>
+        /// Answers the dialogs that open over the window as a user would, until disposed: a file dialog
+        /// gets the names typed into its name box and accepted; a message box, when
+        /// <paramref name="messages"/> is given, is read into it and closed with OK.
+        /// </summary>
+        public static IDisposable AnswerDialogs(string fileNames, ICollection<string> messages = null)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            var answered = new HashSet<Form>();
+            timer.Tick += (s, e) =>
+            {
+                foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && answered.Add(f)).ToList())
+                {
+                    var nameBox = All(dialog).OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+                    if (nameBox != null)
+                    {
+                        nameBox.Text = fileNames;
+                        dialog.BeginInvoke(new Action(() => ((Button)dialog.AcceptButton).PerformClick()));
+                    }
+                    else if (messages != null)
+                    {
+                        messages.Add(string.Join(" ", All(dialog).OfType<System.Windows.Forms.Label>().Select(l => l.Text)));
+                        dialog.DialogResult = DialogResult.OK;
+                    }
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        private static IEnumerable<Control> All(Control control) => control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
     }
 }

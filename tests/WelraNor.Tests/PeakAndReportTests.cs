@@ -94,13 +94,15 @@ namespace WelraNor.Tests
                 List<string[]> rows = null;
                 SearchPeaks(form, result =>
                 {
-                    var view = MainWindow.Field<BandedGridView>(result, "bandGdvw_SearchCrest");
                     rows = ((DataTable)MainWindow.Field<GridControl>(result, "gdctrl_SearchCrest").DataSource).Rows.Cast<DataRow>()
                         .Select(r => new[] { r["ColSel1"], r["X_Axis1"], r["Y_Axis1"] }.Select(Convert.ToString).ToArray()).ToList();
-                    view.ExportToCsv(Path.Combine(dir, "t.csv"));
-                    view.ExportToHtml(Path.Combine(dir, "t.html"));
-                    view.ExportToXlsx(Path.Combine(dir, "t.xlsx"));
-                    view.ExportToPdf(Path.Combine(dir, "t.pdf"));
+                    foreach (var export in new[] { "Csv:csv", "Html:html", "Excel:xlsx", "PDF:pdf" }.Select(e => e.Split(':')))
+                    {
+                        using (MainWindow.AnswerDialogs("\"" + Path.Combine(dir, "t." + export[1]) + "\""))
+                        {
+                            MainWindow.Call(result, export[0] + "ToolStripMenuItem_Click", null, EventArgs.Empty);
+                        }
+                    }
                 });
                 try
                 {

@@ -167,6 +167,9 @@ namespace WelraNor.Tests
                 try
                 {
                     MainWindow.Pump(() => (bool)typeof(FrmMainATR).GetProperty("_isMethodShow", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form), 10);
+                    var listed = MainWindow.Field<GridView>(form._methodPage, "gridViewProbeFunc");
+                    Assert.Equal(DomainServices.Get<IProbeFunctionService>().GetFunctions(x => x.IsFactoryAdd == false).Count(), listed.RowCount);
+                    Assert.Contains(form._methodPage, MainWindow.Field<Control>(form, "viewSitePanel").Controls.Cast<Control>());
                 }
                 finally
                 {
