@@ -274,7 +274,7 @@ namespace WelraNor
             }
         }
         /// <summary>
-        /// 保存所有曲线（前 NumGraphs 条）；没有任何数据点时返回 false。
+        /// Saves all curves (the first NumGraphs); returns false when there is no data point.
         /// </summary>
         public bool Save_Graph_To_TXTFile(string filename, CurveList curves, int NumGraphs)
         {
@@ -282,7 +282,7 @@ namespace WelraNor
         }
 
         /// <summary>
-        /// 保存最近画出的一条曲线，NumGraph_cur 为 Form1 的曲线计数。
+        /// Saves the curve drawn last; NumGraph_cur is Form1's curve count.
         /// </summary>
         public bool Save_CurrentGraph_To_TXTFile(string filename, CurveList curves, int NumGraph_cur)
         {
@@ -290,7 +290,8 @@ namespace WelraNor
         }
 
         /// <summary>
-        /// 最近画出的曲线序号：Form1 画完第 cur % n 条后计数加一，计数到 n 后归 0（那一次画的是第 0 条）。
+        /// Index of the curve drawn last: Form1 counts up after drawing curve cur % n, and the count
+        /// goes back to 0 on reaching n (that draw was curve 0).
         /// </summary>
         public static int Latest_Curve(int NumGraph_cur, int n)
         {
@@ -298,8 +299,9 @@ namespace WelraNor
         }
 
         /// <summary>
-        /// 曲线 first 起 count 条写成 Open_TXT_File 读得回的文本：每行 X 和各曲线的 Y，以制表符分隔，
-        /// 曲线较短时该格留空。没有数据点时返回 null。
+        /// Writes count curves from first as text that Open_TXT_File reads back: each line holds X and
+        /// each curve's Y, tab-separated, with the cell left empty where a curve is shorter. Returns null
+        /// when there is no data point.
         /// </summary>
         public static string Graph_To_Text(CurveList curves, int first, int count)
         {

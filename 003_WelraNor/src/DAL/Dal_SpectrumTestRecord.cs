@@ -83,17 +83,19 @@ namespace WelraNor.DAL
             try
             {
                 using (var cursor = _db.Execute(sqlquery))
-                while (cursor.Read())
                 {
-                    if (cursor.Current.IsDocument)
+                    while (cursor.Read())
                     {
-                        // The database's own mapper reads the document back whole: LiteDB's JSON
-                        // text rounds numbers to 9 decimals and names nested ids "_id".
-                        SpectrumTestRecord valEntity = _db.Mapper.ToObject<SpectrumTestRecord>(cursor.Current.AsDocument);
-                        returnList.Add(valEntity);
+                        if (cursor.Current.IsDocument)
+                        {
+                            // The database's own mapper reads the document back whole: LiteDB's JSON
+                            // text rounds numbers to 9 decimals and names nested ids "_id".
+                            SpectrumTestRecord valEntity = _db.Mapper.ToObject<SpectrumTestRecord>(cursor.Current.AsDocument);
+                            returnList.Add(valEntity);
+                        }
+
+
                     }
-
-
                 }
 
             }
