@@ -24,7 +24,7 @@ namespace WelraNor
         {
             byte trig_mode = 0;
             bool 亮采模式flag = true;
-            Application.DoEvents();
+            if (!InvokeRequired) Application.DoEvents();
             if(conti_run || single_run_flag)
             {
                 this.Invoke(new EventHandler(delegate
@@ -66,7 +66,7 @@ namespace WelraNor
             user备注2 = "";
             do
             {
-                Application.DoEvents();
+                if (!InvokeRequired) Application.DoEvents();
                 // Manual dark subtraction cannot run until key_flag is set. The pass ends before
                 // any device read, restores the controls the click handlers disabled, and returns.
                 // The loop does not continue, even in continuous mode.

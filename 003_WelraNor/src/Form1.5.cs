@@ -7,6 +7,7 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using ZedGraph;
 
@@ -406,9 +407,20 @@ namespace WelraNor
             }
         }
 
+        /// <summary>
+        /// Deletes the rows of the selected cells from the grid's table (Mono's grid does not pass
+        /// its own row removal on to a bound table); the file changes only when the save button runs.
+        /// </summary>
         private void bt选中删除_Click(object sender, EventArgs e)
         {
-
+            try
+            {
+                foreach (DataRowView row in dataGridView1.SelectedCells.Cast<DataGridViewCell>().Select(c => c.OwningRow.DataBoundItem).Distinct().ToList())
+                {
+                    row.Delete();
+                }
+            }
+            catch { }
         }
 
         /// <summary>

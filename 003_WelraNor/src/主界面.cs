@@ -25,6 +25,11 @@ namespace WelraNor
 
         public 主界面()
         {
+            // 程序启动时按保存的语言显示；从 Form1 返回时沿用它当前的语言
+            if (!mainscanflag && new prase_default_file().Prase_Default_File() == 0)
+            {
+                Form1.lan = prase_default_file.Lan;
+            }
             bool en = Form1.lan == 0;
             Text = en ? "Raman Spectrometer" : "拉曼光谱仪";
             ClientSize = new Size(320, 150);

@@ -131,18 +131,29 @@ namespace WelraNor.Tests
         }
 
         [Fact]
-        public void DefaultsSavedAreLoadedAgain()
+        public void DefaultsAndTheLanguageSavedAreLoadedAgain()
         {
             Run(form =>
             {
                 var file = MainWindow.Field<object>(form, "default_file_ops");
                 var numGraphs = file.GetType().GetField("NumGraphs");
+                var lan = file.GetType().GetField("Lan");
                 numGraphs.SetValue(null, 4);
+                lan.SetValue(null, 0);
                 MainWindow.Call(file, "Save_Calibration_File");
                 numGraphs.SetValue(null, 1);
                 MainWindow.Call(form, "load_default");
                 Assert.Equal(4, Form1.NumGraphs);
                 Assert.Equal(2, WaveLengthCal.nPeakNumber);
+                // The launcher of a new start opens in the saved language.
+                主界面.mainscanflag = false;
+                using (var launcher = new 主界面())
+                {
+                    Assert.Equal("Raman Spectrometer", launcher.Text);
+                }
+                主界面.mainscanflag = true;
+                Form1.lan = 1;
+                lan.SetValue(null, 1);
                 numGraphs.SetValue(null, 1);
                 MainWindow.Call(file, "Save_Calibration_File");
                 MainWindow.Call(form, "load_default");
@@ -428,7 +439,7 @@ namespace WelraNor.Tests
         }
 
         [Fact]
-        public void TheHistoryReloadsAScanKeepsNotesAndClears()
+        public void TheHistoryReloadsAScanKeepsNotesDeletesAndClears()
         {
             Run(form =>
             {
@@ -445,6 +456,13 @@ namespace WelraNor.Tests
                 grid.Rows[0].Cells[0].Value = "note1";
                 Click(form, "bt保存编辑_Click");
                 Assert.StartsWith("note1%", File.ReadAllLines("Raman_History.txt")[1]);
+                int rows = File.ReadAllLines("Raman_History.txt").Length;
+                grid.CurrentCell = grid.Rows[0].Cells[1];
+                Click(form, "bt选中删除_Click");
+                Click(form, "bt保存编辑_Click");
+                var left = File.ReadAllLines("Raman_History.txt");
+                Assert.Equal(rows - 1, left.Length);
+                Assert.DoesNotContain(left, l => l.StartsWith("note1%"));
                 Click(form, "bt_清空历史记录_Click");
                 Click(form, "bt保存编辑_Click");
                 Assert.Single(File.ReadAllLines("Raman_History.txt"));
