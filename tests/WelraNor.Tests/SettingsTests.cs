@@ -267,7 +267,8 @@ namespace WelraNor.Tests
             var param = new ProbeParameter { ProbeMode = ProbeMode.Precision, IntegrationTime = 1000, AvgTime = 1 };
             Assert.True((await device.Open()).Item1);
             var y = (await device.Probe(param, null)).Item3.SpectrumData.DarkSubtracted;
-            int[] pixels = Enumerable.Range(10, y.Length - 20).Where(i => y[i] > y.Max() / 4 && y[i] == y.Skip(i - 10).Take(21).Max()).Take(4).ToArray();
+            double top = y.Max();
+            int[] pixels = Enumerable.Range(10, y.Length - 20).Where(i => y[i] > top / 4 && y[i] == y.Skip(i - 10).Take(21).Max()).Take(4).ToArray();
             double[] known = { 850, 1460, 1980, 2440 };
             try
             {
