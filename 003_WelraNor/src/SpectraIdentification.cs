@@ -1116,11 +1116,11 @@ namespace WelraNor
                         for (int j = 0; j < 7; j++)
                         {
                             // Simplifies to l_wave, i.e. 7. For offset j the window starts at
-                            // data_list index centerIndex+j+1, which covers p2 indices
-                            // centerIndex+j-2 through centerIndex+j+4.
+                            // data_list index centerIndex+j, which covers p2 indices
+                            // centerIndex+j-3 through centerIndex+j+3, centred on the position kept.
                             int data_list_length = centerIndex + j + l_wave - 1 - (centerIndex + j - 1);
                             double[] data_list_single = new double[data_list_length];
-                            int index = centerIndex + j + 1;
+                            int index = centerIndex + j;
                             for (int k = 0; k < data_list_length; k++)
                             {
                                 data_list_single[k] = data_list[index];
