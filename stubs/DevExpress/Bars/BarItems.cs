@@ -191,15 +191,15 @@ namespace DevExpress.XtraBars
         }
 
         /// <summary>The control that shows a link in a ribbon group or status bar; null shows nothing.</summary>
-        internal virtual Control CreateView(BarItemLink link, bool large)
+        internal virtual Control CreateView(bool large)
         {
-            return BarViews.CreateButton(this, link, large);
+            return BarViews.CreateButton(this, large);
         }
 
         /// <summary>The entry that shows a link in a drop-down menu; null shows nothing.</summary>
-        internal virtual ToolStripItem CreateMenuView(BarItemLink link)
+        internal virtual ToolStripItem CreateMenuView()
         {
-            return BarViews.CreateMenuItem(this, link);
+            return BarViews.CreateMenuItem(this);
         }
 
         /// <summary>Down state shown on the item's controls.</summary>
@@ -302,12 +302,12 @@ namespace DevExpress.XtraBars
 
         public event EventHandler EditValueChanged;
 
-        internal override Control CreateView(BarItemLink link, bool large)
+        internal override Control CreateView(bool large)
         {
             return BarViews.CreateEditView(this);
         }
 
-        internal override ToolStripItem CreateMenuView(BarItemLink link)
+        internal override ToolStripItem CreateMenuView()
         {
             ToolStripControlHost host = new ToolStripControlHost(BarViews.CreateEditView(this)) { Margin = new Padding(2) };
             BarViews.Bind(this, host, delegate { host.Available = Shown; });
@@ -350,9 +350,9 @@ namespace DevExpress.XtraBars
             }
         }
 
-        internal override Control CreateView(BarItemLink link, bool large)
+        internal override Control CreateView(bool large)
         {
-            Button button = BarViews.CreateButton(this, link, large);
+            Button button = BarViews.CreateButton(this, large);
             ContextMenuStrip menu = new ContextMenuStrip();
             button.Disposed += delegate { menu.Dispose(); };
             button.Click += delegate
@@ -363,9 +363,9 @@ namespace DevExpress.XtraBars
             return button;
         }
 
-        internal override ToolStripItem CreateMenuView(BarItemLink link)
+        internal override ToolStripItem CreateMenuView()
         {
-            ToolStripMenuItem menuItem = BarViews.CreateMenuItem(this, link);
+            ToolStripMenuItem menuItem = BarViews.CreateMenuItem(this);
             menuItem.DropDownItems.Add(new ToolStripSeparator());
             menuItem.DropDownOpening += delegate { BarViews.Fill(menuItem.DropDownItems, Links); };
             return menuItem;
@@ -377,12 +377,12 @@ namespace DevExpress.XtraBars
     {
         public StringAlignment TextAlignment { get; set; }
 
-        internal override Control CreateView(BarItemLink link, bool large)
+        internal override Control CreateView(bool large)
         {
             return BarViews.CreateLabel(this);
         }
 
-        internal override ToolStripItem CreateMenuView(BarItemLink link)
+        internal override ToolStripItem CreateMenuView()
         {
             return BarViews.CreateMenuLabel(this);
         }
@@ -391,12 +391,12 @@ namespace DevExpress.XtraBars
     /// <summary>A heading text.</summary>
     public class BarHeaderItem : BarItem
     {
-        internal override Control CreateView(BarItemLink link, bool large)
+        internal override Control CreateView(bool large)
         {
             return BarViews.CreateLabel(this);
         }
 
-        internal override ToolStripItem CreateMenuView(BarItemLink link)
+        internal override ToolStripItem CreateMenuView()
         {
             return BarViews.CreateMenuLabel(this);
         }
@@ -410,12 +410,12 @@ namespace DevExpress.XtraBars
     {
         public bool ShowMenuCaption { get; set; }
 
-        internal override Control CreateView(BarItemLink link, bool large)
+        internal override Control CreateView(bool large)
         {
             return null;
         }
 
-        internal override ToolStripItem CreateMenuView(BarItemLink link)
+        internal override ToolStripItem CreateMenuView()
         {
             return null;
         }
@@ -444,12 +444,12 @@ namespace DevExpress.XtraBars
     /// <summary>A gallery item; the skin galleries have nothing to show in the plain look.</summary>
     public class RibbonGalleryBarItem : BarItem
     {
-        internal override Control CreateView(BarItemLink link, bool large)
+        internal override Control CreateView(bool large)
         {
             return null;
         }
 
-        internal override ToolStripItem CreateMenuView(BarItemLink link)
+        internal override ToolStripItem CreateMenuView()
         {
             return null;
         }
@@ -457,12 +457,12 @@ namespace DevExpress.XtraBars
 
     public class SkinRibbonGalleryBarItem : BarItem
     {
-        internal override Control CreateView(BarItemLink link, bool large)
+        internal override Control CreateView(bool large)
         {
             return null;
         }
 
-        internal override ToolStripItem CreateMenuView(BarItemLink link)
+        internal override ToolStripItem CreateMenuView()
         {
             return null;
         }

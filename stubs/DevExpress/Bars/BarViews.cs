@@ -69,7 +69,7 @@ namespace DevExpress.XtraBars
                 view.Parent.PerformLayout();
         }
 
-        internal static Button CreateButton(BarItem item, BarItemLink link, bool large)
+        internal static Button CreateButton(BarItem item, bool large)
         {
             Button button = new Button();
             button.FlatStyle = FlatStyle.Flat;
@@ -145,7 +145,7 @@ namespace DevExpress.XtraBars
             return panel;
         }
 
-        internal static ToolStripMenuItem CreateMenuItem(BarItem item, BarItemLink link)
+        internal static ToolStripMenuItem CreateMenuItem(BarItem item)
         {
             ToolStripMenuItem menuItem = new ToolStripMenuItem();
             menuItem.Click += delegate { item.PerformClick(); };
@@ -187,7 +187,7 @@ namespace DevExpress.XtraBars
             Clear(items);
             foreach (BarItemLink link in links)
             {
-                ToolStripItem entry = link.Item.CreateMenuView(link);
+                ToolStripItem entry = link.Item.CreateMenuView();
                 if (entry == null)
                     continue;
                 if (link.BeginGroup && items.Count > 0)

@@ -259,7 +259,7 @@ namespace DevExpress.XtraBars.Ribbon
                 BarItem item = link.Item;
                 RibbonItemStyles style = item.RibbonStyle;
                 bool large = (style & RibbonItemStyles.Large) != 0 || (style == RibbonItemStyles.Default && item.LargeGlyph != null);
-                Control view = item.CreateView(link, large);
+                Control view = item.CreateView(large);
                 if (view == null)
                     continue;
                 Controls.Add(view);
@@ -358,7 +358,7 @@ namespace DevExpress.XtraBars.Ribbon
             }
             foreach (BarItemLink link in ItemLinks)
             {
-                Control view = link.Item.CreateView(link, false);
+                Control view = link.Item.CreateView(false);
                 if (view == null)
                     continue;
                 view.Margin = new Padding(2, 1, 2, 1);
