@@ -142,7 +142,7 @@ namespace WelraNor
                         try
                         {
                             清空记录_Flag = false;
-                            fileops.ClearTxt("history_data_gallavio.txt");
+                            fileops.ClearTxt(SpectraIdentification.historypath);
                         }
                         catch { }
 

@@ -467,6 +467,15 @@ namespace WelraNor.Tests
                 Click(form, "bt保存编辑_Click");
                 Assert.Single(File.ReadAllLines("Raman_History.txt"));
                 Assert.Equal(0, new FileInfo(SpectraIdentification.historypath).Length);
+
+                // At 1500 rows a scan asks to clear the history; OK empties both files.
+                Single(form);
+                var header = File.ReadAllLines("Raman_History.txt")[0];
+                File.WriteAllLines("Raman_History.txt", new[] { header }.Concat(Enumerable.Repeat(string.Join("%", Enumerable.Repeat("1", 9)), 1500)));
+                MainWindow.Call(form, "displaydataGridView");
+                MainWindow.Call(form, "cleardatagridview");
+                Assert.Single(File.ReadAllLines("Raman_History.txt"));
+                Assert.Equal(0, new FileInfo(SpectraIdentification.historypath).Length);
             });
         }
 
