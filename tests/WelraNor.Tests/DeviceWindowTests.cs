@@ -134,6 +134,23 @@ namespace WelraNor.Tests
                     Assert.Equal(new[] { 700, 55, 3 }, new[] { device.IntegrationTime, device.LaserPower, device.ScanCount });
                     var stored = DomainServices.Db.GetCollection<Domain.Setting.Setting>("Setting").FindAll().Single();
                     Assert.Equal(new[] { 700, 55, 3 }, new[] { stored.IntegralTime, stored.LaserPower, stored.AvgTime });
+
+                    // Typed into the ribbon's field and applied with its button, without Enter.
+                    var all = MainWindow.All(form).ToList();
+                    var box = all.OfType<SpinEdit>().Single(e => e.Parent.Controls.OfType<System.Windows.Forms.Label>().Any(l => l.Text == edits[2].Caption))
+                        .Controls[0].Controls.OfType<TextBox>().Single();
+                    var apply = all.OfType<Button>().Single(b => b.Text == MainWindow.Field<BarButtonItem>(form, "barbtn_SetSave").Caption);
+                    foreach (var typed in new[] { 5, 4, 6, 7 })
+                    {
+                        box.Focus();
+                        box.SelectAll();
+                        box.SelectedText = typed.ToString();
+                        apply.Focus();
+                        form.UpdateStatusMessage(string.Empty);
+                        apply.PerformClick();
+                        MainWindow.Pump(() => Status(form) == Text("Msg_SettingSuccess"));
+                        Assert.Equal(typed, DomainServices.Db.GetCollection<Domain.Setting.Setting>("Setting").FindAll().Single().AvgTime);
+                    }
                 }
                 finally
                 {

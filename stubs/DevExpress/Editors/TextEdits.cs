@@ -190,6 +190,14 @@ namespace DevExpress.XtraEditors
                 if (!Showing)
                     SetValueFromControl(Normalize(spin.Value));
             };
+            // Leaving the editor posts the typed text, as closing the real editor does; Mono's
+            // NumericUpDown takes it only on every second focus change.
+            spin.Validating += delegate
+            {
+                decimal typed;
+                if (decimal.TryParse(spin.Text, out typed))
+                    spin.Value = Math.Min(spin.Maximum, Math.Max(spin.Minimum, typed));
+            };
             AddInner(spin);
             OnPropertiesChanged();
         }
