@@ -1347,9 +1347,8 @@ namespace WelraNor
                 for (int i = 0; i < lis.Count; i++)
                 {
                     lis_arrt[i] = lis[i];
-                    // Prefix match with no break: the last line starting with name wins, and a
-                    // name that prefixes another name also matches.
-                    if (lis_arrt[i].StartsWith(name))
+                    // No break: the last line whose first field is name wins.
+                    if (lis_arrt[i].StartsWith(name) && (lis_arrt[i].Length == name.Length || char.IsWhiteSpace(lis_arrt[i][name.Length])))
                     {
                         lis_arrt_index = i;
                     }
@@ -1570,8 +1569,12 @@ namespace WelraNor
             {
                 string fileaddress = historypath;
                 // The wavenumbers are on the line after the time line and the intensities on the
-                // one after that. A missing time gives -1, so lines 0 and 1 would be read.
+                // one after that. A missing time gives -1, and nothing is read.
                 int resultnum = Findputuindex(time, fileaddress);
+                if (resultnum == -1)
+                {
+                    return -1;
+                }
                 xdata = ReaderLinesFromFile(fileaddress, resultnum + 1, 1);
                 ydata = ReaderLinesFromFile(fileaddress, resultnum + 2, 1);
                 return 0;
@@ -1805,7 +1808,10 @@ namespace WelraNor
         //保存txt文件
         public static void SaveTxT(DataTable dt, string fileName, bool displayflag)
         {
-            File.SetAttributes(fileName, FileAttributes.Normal);
+            if (File.Exists(fileName))
+            {
+                File.SetAttributes(fileName, FileAttributes.Normal);
+            }
             FileStream fs = new FileStream(fileName, FileMode.Create, System.IO.FileAccess.Write);
             StreamWriter sw = new StreamWriter(fs, System.Text.Encoding.Default);
             string data = "";

@@ -415,6 +415,18 @@ namespace WelraNor.Tests
                 Click(form, "vBDeleteData_Click");
                 Click(form, "vBSpectraId_Click");
                 Assert.Equal("未知物质！", Status(form));
+
+                // A name that begins another one is a substance of its own, added and deleted.
+                foreach (var name in new[] { "SubstanceA", "SubstanceAB", "Substance" })
+                {
+                    form.tBDataName.Text = name;
+                    Click(form, "vBAddData_Click");
+                }
+                Func<string[]> names = () => File.ReadAllLines("Standard_Data_Gallavio.txt").Where(l => l.StartsWith("Sub")).Select(l => l.Split(' ')[0]).ToArray();
+                Assert.Equal(new[] { "SubstanceA", "SubstanceAB", "Substance" }, names());
+                form.tBDataName.Text = "SubstanceA";
+                Click(form, "vBDeleteData_Click");
+                Assert.Equal(new[] { "SubstanceAB", "Substance" }, names());
             });
         }
 

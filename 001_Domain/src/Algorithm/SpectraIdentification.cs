@@ -56,7 +56,7 @@ namespace Domain.Algorithm
                     result[n] = 0;
                     for (int s = 0; s < mm; s++)
                     {
-                        if (n - s > 0 && n - s < nn)
+                        if (n - s >= 0 && n - s < nn)
                         {
                             result[n] += input1[s] * input2[n - s];
                         }
@@ -249,6 +249,7 @@ namespace Domain.Algorithm
                 float[] sturdata = new float[data_length];
                 for (int j = 0; j < i; j++) //后边的小点舍弃
                 {
+                    sturdata[j] = std(srdata, j * length_segment, (j + 1) * length_segment - 1);
                     //最小的标准差
                     if (sturdata[j] < reval)
                         reval = sturdata[j];
@@ -313,6 +314,8 @@ namespace Domain.Algorithm
                 for (int j = 0; j < peak_big.Count(); j++)
                 {
                     int tempIndx = peak_big[j];
+                    av1 = 0;
+                    av2 = 0;
                     // The flanks are tempIndx-15..tempIndx-8 and tempIndx+8..tempIndx+15, 8 points
                     // on each side. Points within 7 of the peak are left out so the peak's own
                     // shoulders do not raise the local background.
@@ -372,6 +375,8 @@ namespace Domain.Algorithm
                 for (int j = 0; j < peak_small.Count(); j++)
                 {
                     int tempIndx = peak_small[j];
+                    av1 = 0;
+                    av2 = 0;
                     if (tempIndx - 7 < 0) { p1 = 0; }
                     else { p1 = tempIndx - 7; }
 
@@ -905,8 +910,8 @@ namespace Domain.Algorithm
         /// <returns></returns>
         public static double[] Pro_Interpolation(double[] origin_signal, int ccdDataPackSize)
         {
-            // ratio is target_length / size rounded, for example 1024 -> 2 and 2048 total outputs.
-            // size × ratio must not exceed 2048: 700 rounds to 3 and needs 2100 slots. A size of
+            // ratio is target_length / size rounded down, for example 1024 -> 2 and 2048 total
+            // outputs. size × ratio never exceeds 2048: 700 gives 2 and fills 1400 slots. A size of
             // 2048 or more leaves ratio at 0, so the result stays all zeros.
             int ccd_data_pack_size = ccdDataPackSize;
             int target_length = 2048;
@@ -915,7 +920,7 @@ namespace Domain.Algorithm
             decimal ratio = 0;
             if (ccd_data_pack_size < target_length)
             {
-                ratio = Math.Round((decimal)target_length / (decimal)ccd_data_pack_size);
+                ratio = Math.Floor((decimal)target_length / (decimal)ccd_data_pack_size);
             }
 
             //首尾延拓
@@ -1552,13 +1557,12 @@ namespace Domain.Algorithm
                 var tempstring = new string[tmp_str_array.Count()];
                 var tempflag = -1;
 
-                // StartsWith is a prefix match without break, so the last line beginning with name
-                // wins. It may also be a longer name with the same prefix, or one of the index
-                // lines.
+                // The first whitespace-separated field must equal name, and without break the last
+                // such line wins.
                 for (int i = 0; i < tmp_str_array.Count; i++)
                 {
                     tempstring[i] = tmp_str_array[i];
-                    if (tempstring[i].StartsWith(name))
+                    if (Regex.Split(tempstring[i], @"\s+")[0] == name)
                     {
                         tempflag = i;
                     }
@@ -1741,9 +1745,12 @@ namespace Domain.Algorithm
             try
             {
                 string filepath = historypath;
-                // If the time is not found, tmpindex is -1, and the reads start from lines 0 and
-                // 1.
+                // If the time is not found, tmpindex is -1 and nothing is read.
                 int tmpindex = Findputuindex(time, filepath);
+                if (tmpindex == -1)
+                {
+                    return -1;
+                }
                 xdata = ReaderLinesFromFile(filepath, tmpindex + 1, 1);
                 ydata = ReaderLinesFromFile(filepath, tmpindex + 2, 1);
                
@@ -2012,9 +2019,12 @@ namespace Domain.Algorithm
         /// <param name="displayflag">数据转换成功后是否自动显示，true显示，false不显示</param>
         public static void SaveTxT(DataTable dt, string fileName, bool displayflag)
         {
-            // The file must already exist, or SetAttributes throws. The hidden attribute is
-            // cleared first because FileMode.Create on a hidden file fails.
-            File.SetAttributes(fileName, FileAttributes.Normal);
+            // The hidden attribute of an existing file is cleared first because FileMode.Create on
+            // a hidden file fails.
+            if (File.Exists(fileName))
+            {
+                File.SetAttributes(fileName, FileAttributes.Normal);
+            }
             FileStream fs;
             #region
             fs = new FileStream(fileName, System.IO.FileMode.Create, System.IO.FileAccess.Write);
