@@ -13,6 +13,7 @@ namespace Domain.Services
     public class ActiveCurveService : IActiveCurveService
     {
         SettingService _settingService;
+        private int _curveNum;
 
         public int CurrentCurve { get; set; }
         public  ConcurrentDictionary<int, Model.Curve> _activeCurves = new ConcurrentDictionary<int, Model.Curve>();
@@ -43,7 +44,8 @@ namespace Domain.Services
 
             // Example: with MaxCurveCount 4 and CurrentCurve 3, index is (3 + 1) % 4 = 0, so slot
             // 0 is reused.
-            int index = (CurrentCurve + 1) % _settingService.Value.MaxCurveCount;   //当前+1作为添加的新序号。(如果超出显示的最大数量，则循环添加)
+            int curveCount = _curveNum > 0 ? _curveNum : _settingService.Value.MaxCurveCount;
+            int index = (CurrentCurve + 1) % curveCount;   //当前+1作为添加的新序号。(如果超出显示的最大数量，则循环添加)
             // TryAdd fails when the slot is taken; TryUpdate then replaces the curve, compared
             // against the value just read.
             if (!_activeCurves.TryAdd(index, curve) && !_activeCurves.TryUpdate(index, curve, _activeCurves[index]))
@@ -68,6 +70,8 @@ namespace Domain.Services
                 Model.Curve curve;
                 _activeCurves.TryRemove(i, out curve);
             }
+
+            _curveNum = num;
 
             // CurrentCurve falls back to slot 0 when it pointed at a removed slot.
             if (CurrentCurve >= num)
