@@ -295,9 +295,9 @@ namespace WelraNor.CustomControl.Module
 				return;
 			}
 
-			foreach (var rowIndex in selectRows)
+			foreach (var rowObj in selectRows.Select(r => this.gridViewProbeFunc.GetRow(r)).ToList())
 			{
-				ProbeFunction modelToDel = this.gridViewProbeFunc.GetRow(rowIndex) as ProbeFunction;
+				ProbeFunction modelToDel = rowObj as ProbeFunction;
 
 				if (modelToDel == null)
 				{
