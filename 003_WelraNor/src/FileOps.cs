@@ -85,6 +85,8 @@ namespace WelraNor
                     {
                         data_table.Add(csvReader.Fields);
                     }
+                    Array.Clear(filexwavelen, 0, filexwavelen.Length);
+                    Array.Clear(filedata, 0, filedata.Length);
                     // Rows beyond the pack size are ignored. A malformed number or a short row
                     // throws, and the catch returns -1.
                     if (data_table.Count >= CCD_DATA_PACK_SIZE)
