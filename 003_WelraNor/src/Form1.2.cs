@@ -829,8 +829,8 @@ namespace WelraNor
         {
             do
             {
-                // darkdata is zeroed before every read. On a failed read the method returns from
-                // inside the loop and skips the control restore at the end.
+                // darkdata is zeroed before every read. On a failed read the method restores the
+                // controls and returns from inside the loop.
                 Array.Clear(darkdata, 0, darkdata.Length);
                 this.Invoke(new EventHandler(delegate
                 {
@@ -900,6 +900,20 @@ namespace WelraNor
                     this.Invoke(new EventHandler(delegate
                     {
                         timer1.Stop();
+
+                    })
+ );
+                    this.Invoke(new EventHandler(delegate
+                    {
+                        btn_conrun.Enabled = true;
+                        dark_run.Enabled = true;
+                        single_run.Enabled = true;
+                        groupBox1.Enabled = true;
+                        groupBox2.Enabled = true;
+                        groupBox3.Enabled = true;
+                        groupBox4.Enabled = true;
+                        HighPrecisionWork.Enabled = true;
+                        vB_readtectemp.Enabled = true;
 
                     })
  );
