@@ -42,7 +42,7 @@ namespace WelraNor
 
         /// <summary>
         /// Fills xwavelen with Raman shifts, keeping only values from 100 to 8000 cm⁻¹. Slots that
-        /// fall outside that range keep whatever they held before. writecount counts the slots
+        /// fall outside that range are set to -1. writecount counts the slots
         /// written, not their positions.
         /// </summary>
         private void Do_Pixel_To_Wavelength()
@@ -63,6 +63,10 @@ namespace WelraNor
                 {
                     xwavelen[i] = wavenum;
                     writecount++;
+                }
+                else
+                {
+                    xwavelen[i] = -1;
                 }
             }
         }
@@ -621,6 +625,7 @@ namespace WelraNor
             // A static setting shared with SpectraIdentification, so it stays in effect for later
             // searches.
             SpectraIdentification.LSNR_THRESHOLD = peakwidth;
+            List<object> found = new List<object>();
             for (int z = 0; z < NumGraphs; z++)
             {
                 IPointListEdit list1 = (IPointListEdit)((ZedGraph.LineItem)myPane.CurveList[z]).Points;
@@ -632,10 +637,25 @@ namespace WelraNor
                 }
                 // The buffers are reused across curves. len limits the search to this curve's
                 // points, so stale values past len are ignored.
+                listBox11.Items.Clear();
                 Displsy_Find_Point(originalydata, finalxdata, thrshold, len);
+                for (int n = 1; n < listBox11.Items.Count; n++)
+                {
+                    found.Add(listBox11.Items[n]);
+                }
 
 
             }
+            listBox11.Items.Clear();
+            if (lan == 0)
+            {
+                listBox11.Items.Add("Wavenumber |  Intensity ");
+            }
+            else
+            {
+                listBox11.Items.Add("波数   |   强度 ");
+            }
+            listBox11.Items.AddRange(found.ToArray());
         }
 
         /// <summary>
