@@ -138,6 +138,12 @@ namespace WelraNor
             this.HighPrecisionWork.Enabled = false;
             if (!data_packet_ops.Read_dark_Data(ref ccd1))
             {
+                groupBox2.Enabled = true;
+                btn_conrun.Enabled = true;
+                single_run.Enabled = true;
+                this.ManualDeductDark.Enabled = true;
+                this.AutoDeductDark.Enabled = true;
+                this.HighPrecisionWork.Enabled = true;
                 if (lan == 0)
                 {
                     MessageBox.Show("Communication Error", "Message");
@@ -154,6 +160,12 @@ namespace WelraNor
             Delay_Ms(100);
             if (!data_packet_ops.Read_dark_Data(ref ccd2))
             {
+                groupBox2.Enabled = true;
+                btn_conrun.Enabled = true;
+                single_run.Enabled = true;
+                this.ManualDeductDark.Enabled = true;
+                this.AutoDeductDark.Enabled = true;
+                this.HighPrecisionWork.Enabled = true;
                 if (lan == 0)
                 {
                     MessageBox.Show("Communication Error", "Message");
@@ -1419,11 +1431,11 @@ namespace WelraNor
                         }
                         else
                         {
+                            ccddata_save[i] = ccddata[i];
                             double a = xwavelen[i];
                             if (a >= 100 && a <= 8000)
                             {
                                 ccddata_temp[flag] = ccddata[i];
-                                ccddata_save[flag] = ccddata[i];
                                 flag = flag + 1;
                             }
                         }
@@ -1436,8 +1448,8 @@ namespace WelraNor
                 }
                 else
                 {
-                    // Restores from ccddata_save, which holds the packed copy made when the box
-                    // was checked, not the spectrum in its original layout.
+                    // Restores from ccddata_save, which holds the copy made when the box was
+                    // checked, in the spectrum's original layout.
                     for (int i = 0; i < ccddata.Length; i++)
                     {
                         ccddata[i] = ccddata_save[i];
@@ -1487,11 +1499,14 @@ namespace WelraNor
                     
                 }
 
-                // value_add is added to every point whichever button fired this handler, after any
-                // copy from KRaw.
-                for (int i = 0; i < ccddata.Length; i++)
+                // value_add is added to every point after the copy from KRaw, only when raw data
+                // is checked.
+                if (rB_Rawdata.Checked)
                 {
-                    ccddata[i] = ccddata[i] + value_add;
+                    for (int i = 0; i < ccddata.Length; i++)
+                    {
+                        ccddata[i] = ccddata[i] + value_add;
+                    }
                 }
 
                 Refesh_Graph();

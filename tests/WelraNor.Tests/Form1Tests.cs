@@ -437,6 +437,18 @@ namespace WelraNor.Tests
             {
                 Click(form, "暗噪声测试ToolStripMenuItem_Click");
                 Assert.InRange(double.Parse(Status(form).Split('：')[1]), 5, 30);
+                // A dark read that fails gives the scan buttons back.
+                File.WriteAllText(SimulatedSpectrometer.UnplugFile, "");
+                try
+                {
+                    Click(form, "暗噪声测试ToolStripMenuItem_Click");
+                }
+                finally
+                {
+                    File.Delete(SimulatedSpectrometer.UnplugFile);
+                }
+                Assert.True(MainWindow.Field<Test.VButton>(form, "single_run").Enabled);
+                Ready(form);
 
                 var test = new 内部测试();
                 test.Show();
