@@ -55,11 +55,14 @@ namespace WelraNor
                     }
                 }
 
-                // value_add is added whether or not subtraction is checked. Example: KRaw 1200,
+                // value_add is added only when subtraction is checked. Example: KRaw 1200,
                 // KDark 200, value_add 50 gives 1050.
-                for (int i = 0; i < ccddata.Length; i++)
+                if (rB_darksubtracted.Checked)
                 {
-                    ccddata[i] = ccddata[i] + value_add;
+                    for (int i = 0; i < ccddata.Length; i++)
+                    {
+                        ccddata[i] = ccddata[i] + value_add;
+                    }
                 }
 
                 Refesh_Graph();
