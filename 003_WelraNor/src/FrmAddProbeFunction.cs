@@ -97,7 +97,15 @@ namespace WelraNor
 
         private async void btnNew_Click(object sender, EventArgs e)
         {
-            var model = CreateNewModel();
+            ProbeFunction model;
+            try
+            {
+                model = CreateNewModel();
+            }
+            catch (Exception)
+            {
+                model = null;
+            }
             // The button stays disabled while the save and the list reload are awaited, so a
             // second click cannot add the routine twice.
             btnNew.Enabled = false;
