@@ -308,9 +308,14 @@ namespace WelraNor
         private void barbtn_ChartsCountOther_EditValueChanged(object sender, EventArgs e)
         {
             Domain.Setting.Setting Setting = _settingService.Value;
-            // The editor must hold integer text. Empty or non-numeric input throws, and this
-            // handler has no catch.
-            Setting.MaxCurveCount = int.Parse(barbtn_ChartsCountOther.EditValue.ToString());
+            // The editor must hold integer text. Empty or non-numeric input is ignored and the
+            // setting keeps its previous value.
+            int count;
+            if (!int.TryParse(Convert.ToString(barbtn_ChartsCountOther.EditValue), out count))
+            {
+                return;
+            }
+            Setting.MaxCurveCount = count;
             _settingService.Value = Setting;
             defaultSetChartsShowCount();
             RefreshChartByTreeNodeChecked(true);
