@@ -337,7 +337,9 @@ namespace WelraNor
 
         private void barIt_Y_MinAxisValue_EditValueChanged(object sender, EventArgs e)
         {
-            z1.GraphPane.YAxis.Scale.Min = double.Parse(barIt_Y_MinAxisValue.EditValue.ToString());
+            double value;
+            if (!double.TryParse(Convert.ToString(barIt_Y_MinAxisValue.EditValue), out value)) return;
+            z1.GraphPane.YAxis.Scale.Min = value;
             z1.AxisChange();
             z1.Invalidate();
             z1.Refresh();
@@ -345,7 +347,9 @@ namespace WelraNor
 
         private void barIt_Y_MaxAxisValue_EditValueChanged(object sender, EventArgs e)
         {
-            z1.GraphPane.YAxis.Scale.Max = double.Parse(barIt_Y_MaxAxisValue.EditValue.ToString());
+            double value;
+            if (!double.TryParse(Convert.ToString(barIt_Y_MaxAxisValue.EditValue), out value)) return;
+            z1.GraphPane.YAxis.Scale.Max = value;
             z1.AxisChange();
             z1.Invalidate();
             z1.Refresh();
@@ -387,7 +391,9 @@ namespace WelraNor
 
         private void barIt_X_MinAxisValue_EditValueChanged(object sender, EventArgs e)
         {
-            z1.GraphPane.XAxis.Scale.Min = double.Parse(barIt_X_MinAxisValue.EditValue.ToString());
+            double value;
+            if (!double.TryParse(Convert.ToString(barIt_X_MinAxisValue.EditValue), out value)) return;
+            z1.GraphPane.XAxis.Scale.Min = value;
             z1.AxisChange();
             z1.Invalidate();
             z1.Refresh();
@@ -395,7 +401,9 @@ namespace WelraNor
 
         private void barIt_X_MaxAxisValue_EditValueChanged(object sender, EventArgs e)
         {
-            z1.GraphPane.XAxis.Scale.Max = double.Parse(barIt_X_MaxAxisValue.EditValue.ToString());
+            double value;
+            if (!double.TryParse(Convert.ToString(barIt_X_MaxAxisValue.EditValue), out value)) return;
+            z1.GraphPane.XAxis.Scale.Max = value;
             z1.AxisChange();
             z1.Invalidate();
             z1.Refresh();
