@@ -303,7 +303,7 @@ namespace WelraNor
             }
             catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -334,7 +334,7 @@ namespace WelraNor
             }
             catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
 
         }
@@ -366,7 +366,7 @@ namespace WelraNor
             }
             catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
 
         }
