@@ -7,6 +7,11 @@ namespace WelraNor
     {
         internal bool SerialPortInit(string portName, int baudRate, int timeout)
         {
+            // An already open port is reported as ready without being reopened.
+            if (相机控制.sp.IsOpen)
+            {
+                return true;
+            }
             相机控制.sp.PortName = portName;
             相机控制.sp.BaudRate = baudRate;
             相机控制.sp.StopBits = StopBits.One;
@@ -14,11 +19,6 @@ namespace WelraNor
             相机控制.sp.Parity = Parity.None;
             相机控制.sp.ReadTimeout = 5000;
 
-            // An already open port is reported as ready without being reopened.
-            if (相机控制.sp.IsOpen)
-            {
-                return true;
-            }
             try { 相机控制.sp.Open(); }
             catch (Exception ex)
             {
