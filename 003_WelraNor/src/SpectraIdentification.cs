@@ -27,7 +27,7 @@ namespace WelraNor
                     aaa[i] = 0.0f;
                     for (int j = 0; j < mm; j++)
                     {
-                        if ((i - j) > 0 && (i - j) < nn)
+                        if ((i - j) >= 0 && (i - j) < nn)
                         {
                             aaa[i] += input1[j] * input2[i - j];
                         }
@@ -166,6 +166,7 @@ namespace WelraNor
                 //找出最小的std
                 for (int i = 0; i < segment_num; i++)
                 {
+                    sigmaList[i] = std(diff, i * length_segment, (i + 1) * length_segment - 1);
                     if (sigmaList[i] < sigma_min)
                     {
                         sigma_min = sigmaList[i];
@@ -216,6 +217,8 @@ namespace WelraNor
                 for (int i = 0; i < maxpoint_Gauss_1.Count(); i++)
                 {
                     int valueindex = maxpoint_Gauss_1[i];
+                    aaaa = 0.0f;
+                    bbb = 0.0f;
                     if (valueindex - 15 < 0)
                     {
                         lowindex = 0;
@@ -279,6 +282,8 @@ namespace WelraNor
                 for (int i = 0; i < maxpoint_smallGauss_1.Count(); i++)
                 {
                     int val = maxpoint_smallGauss_1[i];
+                    aaaa2 = 0.0f;
+                    bbb2 = 0.0f;
                     if (val - 7 < 0)
                     {
                         lowindex2 = 0;
@@ -818,14 +823,13 @@ namespace WelraNor
                 double m2 = interpolSignal[i];
                 double m3 = interpolSignal[i + 1];
                 double m4 = interpolSignal[i + 2];
-                for (int j = 0; j < num3; j++)
+                for (; k < num2 && (k + 1) * num1 <= i * num2; k++)
                 {
-                    double xIndex = (double)((j + 1) * (1 / num3));//0到1之间的点
+                    double xIndex = (double)((k + 1) * num1 - (i - 1) * num2) / num2;//0到1之间的点
                     double y1 = xIndex * xIndex;
                     double y2 = y1 * xIndex;
                     double resyy = 0.5 * ((2 * m2) + ((-m1) + m3) * xIndex + ((2 * m1) - (5 * m2) + 4 * m3 - m4) * y1 + ((-m1) + 3 * m2 - 3 * m3 + m4) * y2);
                     result_signal[k] = resyy;
-                    k++;
                 }
 
             }
@@ -1428,7 +1432,7 @@ namespace WelraNor
                 for (int i = 0; i < lis.Count; i++)
                 {
                     lis_arrt[i] = lis[i];
-                    if (lis_arrt[i].StartsWith(name))
+                    if (lis_arrt[i].StartsWith(name) && (lis_arrt[i].Length == name.Length || char.IsWhiteSpace(lis_arrt[i][name.Length])))
                     {
                         lis_arrt_index = i;
                     }
