@@ -132,6 +132,16 @@ namespace WelraNor.Tests
                 Arithmetic(form, new[] { left, right }, "-", right, dialog =>
                 {
                     Assert.Equal(new[] { 0.0, 3, 0, 3, 0 }, Chart(form, left));
+                    // Then the right one alone: undo takes back that run only.
+                    foreach (var item in MainWindow.Field<CheckedComboBoxEdit>(dialog, "checkedComboLeft").Properties.Items)
+                    {
+                        item.CheckState = (string)item.Value == right.SpectrumId ? CheckState.Checked : CheckState.Unchecked;
+                    }
+                    Click(dialog, "btnDo_Click");
+                    Assert.Equal(new[] { 0.0, 0, 0, 0, 0 }, Chart(form, right));
+                    Click(dialog, "btnUndo_Click");
+                    Assert.Equal(new[] { 1.0, 1, 1, 1, 1 }, Chart(form, right));
+                    Assert.Equal(new[] { 0.0, 3, 0, 3, 0 }, Chart(form, left));
                     Click(dialog, "btnUndo_Click");
                     Assert.Equal(S_WAVE, Chart(form, left));
                 });

@@ -31,6 +31,11 @@ namespace WelraNor.SpectralFunction
         /// </summary>
         private IList<string> _rightSpectrumIds { get; set; } = new List<string>();
 
+        /// <summary>
+        /// Spectrum ids changed by each successful run, most recent on top.
+        /// </summary>
+        private Stack<List<string>> _doneSpectrumIds { get; set; } = new Stack<List<string>>();
+
         #endregion 变量/属性
 
         #region 构造
@@ -220,6 +225,7 @@ namespace WelraNor.SpectralFunction
                 // _doCount counts successful runs; it is shown in the message and gates the undo
                 // button.
                 _doCount++;
+                _doneSpectrumIds.Push(idxs);
                 MainForm.LoadTreeView(spectrums.ToList(),true);
                 this.btnUndo.Enabled = true;
             }
@@ -242,9 +248,8 @@ namespace WelraNor.SpectralFunction
                 this.lblMessage.Text = "";
 
 
-                // Undo uses the spectra checked in the main tree now, not those checked in this
-                // dialog, so changing the tree checks between do and undo can undo other spectra.
-                var ids = MainForm.GetCheckedTreeNodeSpectrums();
+                // Undo uses the spectra that were changed by the most recent run.
+                var ids = _doneSpectrumIds.Count > 0 ? _doneSpectrumIds.Peek() : null;
                 if (ids == null || ids.Count() < 1)
                 {
                     return;
@@ -254,6 +259,7 @@ namespace WelraNor.SpectralFunction
                 if (spectrums == null || spectrums.Count() < 1) return;
 
                 _spectrumService.UndoProcess(spectrums, MainForm.GetYAsisType());
+                _doneSpectrumIds.Pop();
 
                 // Decreases even if the service had nothing to undo; the button is disabled only
                 // when the count reaches exactly zero.
