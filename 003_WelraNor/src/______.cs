@@ -99,7 +99,8 @@ namespace WelraNor
 
             // Locking as Format24bppRgb gives a 3-byte BGR layout whatever the source format is.
             BitmapData bitmapData = srcBitmap.LockBits(rect, ImageLockMode.ReadWrite, PixelFormat.Format24bppRgb);
-            BitmapData bitmapData1 = CreateGrayscaleImage(width, height).LockBits(rect, ImageLockMode.ReadWrite, PixelFormat.Format8bppIndexed);
+            Bitmap grayBitmap = CreateGrayscaleImage(width, height);
+            BitmapData bitmapData1 = grayBitmap.LockBits(rect, ImageLockMode.ReadWrite, PixelFormat.Format8bppIndexed);
             IntPtr Scan0 = bitmapData.Scan0;
 
             IntPtr Scan1 = bitmapData1.Scan0;
@@ -127,6 +128,8 @@ namespace WelraNor
                 }
             }
             srcBitmap.UnlockBits(bitmapData);
+            grayBitmap.UnlockBits(bitmapData1);
+            grayBitmap.Dispose();
             return sum;
         }
         //灰度化处理1:使用内存拷贝的方式实现
