@@ -165,9 +165,9 @@ namespace WelraNor
         }
 
         /// <summary>
-        /// Opens the port at 115200 baud with a 5000 timeout, sends, and closes again. Returns 0x00
-        /// on success. On any exception it shows a message in the language chosen by Form1.lan and
-        /// returns 0x01.
+        /// Opens the port at 115200 baud with a 5000 timeout, sends, reads the reply and closes
+        /// again. Returns the parsed reply, 0x00 on success. On any exception it shows a message in
+        /// the language chosen by Form1.lan and returns 0x01.
         /// </summary>
         byte commandSendAndReceive(byte command, byte[] transmitData, byte[] receivedData, bool flagstatus   )
         {
@@ -176,6 +176,7 @@ namespace WelraNor
             {             
                 SerialPortInit(PortName, baudRate, 5000);
                 transmitFram(command, transmitData);
+                errorFlag = parseReceivedData(receivedData, flagstatus);
 
                 closeSerialport();
 
