@@ -356,6 +356,7 @@ namespace WelraNor
             }
             catch (Exception)
             {
+                return -1;
             }
             return 0;
         }
