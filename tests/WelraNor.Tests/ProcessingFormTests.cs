@@ -176,7 +176,7 @@ namespace WelraNor.Tests
         private static Spectrum Show(FrmMainATR form, params double[] data)
         {
             var spectrum = DomainServices.NewSpectrum(data);
-            spectrum.Name = "i10 " + spectrum.SpectrumId;
+            spectrum.Name = "processed " + spectrum.SpectrumId;
             spectrum.SpectrumData.Dark = data.ToArray();
             DomainServices.Repository().Add(spectrum);
             MainWindow.Call(form, "TreeNodeSpectrumAllCollapse", false, true);
