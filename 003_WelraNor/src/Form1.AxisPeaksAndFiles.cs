@@ -1184,36 +1184,36 @@ namespace WelraNor
                         exposetime = DataPacketed.Expose_Time;
                     }
 
-                    aaa = progressBar22.Maximum;
+                    progressStep = progressBar22.Maximum;
 
                     // The step shrinks as exposure time and scan count grow, and is then scaled by
                     // 55, 35 or 10 according to the exposure band.
-                    aaa = aaa / (exposetime * 2 * DataPacketed.Scan_time);
+                    progressStep = progressStep / (exposetime * 2 * DataPacketed.Scan_time);
                     if(exposetime > 2200)
                     {
-                        aaa = aaa * 55;
+                        progressStep = progressStep * 55;
                     }else if(exposetime > 1000 &&  exposetime <= 2200)
                     {
-                        aaa = aaa * 35;
+                        progressStep = progressStep * 35;
                     }else
                     {
-                        aaa = aaa * 10;
+                        progressStep = progressStep * 10;
                     }
                         
                     // A step that would reach Maximum wraps the bar back to 0 instead of
                     // overflowing the Value range.
-                    if (progressBar22.Value + aaa >= progressBar22.Maximum)
+                    if (progressBar22.Value + progressStep >= progressBar22.Maximum)
                     {
                         progressBar22.Value = 0;
-                        aaa = 0;
+                        progressStep = 0;
                         lab百分比.Text = "100%";
 
                     }
-                    progressBar22.Value = progressBar22.Value + (int)(aaa);
-                    float aaaaa = (float)progressBar22.Value;
-                    float bbbbb = (float)progressBar22.Maximum;
-                    float ccccc = (aaaaa / bbbbb) * 100.0f;
-                    lab百分比.Text = ccccc.ToString("f0") + "%";
+                    progressBar22.Value = progressBar22.Value + (int)(progressStep);
+                    float progressValue = (float)progressBar22.Value;
+                    float progressMaximum = (float)progressBar22.Maximum;
+                    float percent = (progressValue / progressMaximum) * 100.0f;
+                    lab百分比.Text = percent.ToString("f0") + "%";
                 }
                 catch
                 {

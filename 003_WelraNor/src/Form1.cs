@@ -52,7 +52,7 @@ namespace WelraNor
 
         bool 连采次数flag;
         bool key_flag = false;
-        float aaa = 0;
+        float progressStep = 0;
         private double[] peak_value = new double[MAX_PEAK_NUM];
         bool adddataflag = false;
         private int datatimes = 0;
@@ -751,18 +751,18 @@ namespace WelraNor
                 // and Expose_Time 20 that is 100 / 40 = 2, times 10 = 20. An Expose_Time of 0
                 // throws DivideByZeroException. If Expose_Time * 2 exceeds Maximum the step is 0
                 // and the bar never moves.
-                int aaa = progressBar22.Maximum / (DataPacketed.Expose_Time * 2);
-                aaa  = aaa* 10;
+                int progressStep = progressBar22.Maximum / (DataPacketed.Expose_Time * 2);
+                progressStep  = progressStep* 10;
                 this.Invoke((EventHandler)(delegate
                 {
-                        this.progressBar22.Value = this.progressBar22.Value + aaa;
+                        this.progressBar22.Value = this.progressBar22.Value + progressStep;
                 }));
                 this.Invoke((EventHandler)(delegate
                 {
                     // Looks one step ahead. If the next add would reach Maximum, the bar is reset
                     // to 0 now, so the add above never pushes Value past Maximum, which
                     // ProgressBar rejects with an exception.
-                    numtmp = this.progressBar22.Value + aaa;
+                    numtmp = this.progressBar22.Value + progressStep;
                 }));
                 if (numtmp >= this.progressBar22.Maximum)
                 {

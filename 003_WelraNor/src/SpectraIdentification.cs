@@ -18,24 +18,24 @@ namespace WelraNor
         //====================================================
         public float[] convolution(float[] input1, float[] input2, int mm, int nn)
         {
-            float[] aaa = new float[mm + nn - 1];
+            float[] result = new float[mm + nn - 1];
             float[] output = new float[mm + 1];
             try
             {
                 for (int i = 0; i < mm + nn - 1; i++)
                 {
-                    aaa[i] = 0.0f;
+                    result[i] = 0.0f;
                     for (int j = 0; j < mm; j++)
                     {
                         if ((i - j) >= 0 && (i - j) < nn)
                         {
-                            aaa[i] += input1[j] * input2[i - j];
+                            result[i] += input1[j] * input2[i - j];
                         }
                     }
                 }
                 for (int i = 0; i < mm; i++)
                 {
-                    output[i] = aaa[i + ((nn - 1) / 2)];
+                    output[i] = result[i + ((nn - 1) / 2)];
                 }
                 return output;
             }
@@ -177,18 +177,18 @@ namespace WelraNor
                 // Pads the spectrum with 15 samples on each side (half of the 31-point kernel) so
                 // correlation windows at both ends stay inside the array: 3648 + 30 = 3678 fits in
                 // max_point_num.
-                int tmpchk = 15;
-                for (int i = 0; i < tmpchk; i++)
+                int extend_number = 15;
+                for (int i = 0; i < extend_number; i++)
                 {
                     origin_signal_yantuo[i] = data[i];
                 }
                 for (int i = 0; i < data_length; i++)
                 {
-                    origin_signal_yantuo[i + tmpchk] = data[i];
+                    origin_signal_yantuo[i + extend_number] = data[i];
                 }
-                for (int i = 0; i < tmpchk; i++)
+                for (int i = 0; i < extend_number; i++)
                 {
-                    origin_signal_yantuo[tmpchk + data_length + i] = data[data_length - tmpchk + i];
+                    origin_signal_yantuo[extend_number + data_length + i] = data[data_length - extend_number + i];
                 }
                 //高斯相关峰处理
                 for (int i = 0; i < data_length; i++)
@@ -212,13 +212,13 @@ namespace WelraNor
                 List<int> maxpoint_Gauss_2 = new List<int>();
                 int lowindex = 0;
                 int highindex = 0;
-                float aaaa = 0.0f;
-                float bbb = 0.0f;
+                float leftMean = 0.0f;
+                float rightMean = 0.0f;
                 for (int i = 0; i < maxpoint_Gauss_1.Count(); i++)
                 {
                     int valueindex = maxpoint_Gauss_1[i];
-                    aaaa = 0.0f;
-                    bbb = 0.0f;
+                    leftMean = 0.0f;
+                    rightMean = 0.0f;
                     if (valueindex - 15 < 0)
                     {
                         lowindex = 0;
@@ -237,34 +237,34 @@ namespace WelraNor
                     }
                     for (int j = lowindex; j <= valueindex - 8; j++)
                     {
-                        aaaa += data[lowindex];
+                        leftMean += data[lowindex];
                         lowindex += 1;
                     }
                     // The left shoulder spans 15 to 8 samples before the peak, so the divisor is a
                     // fixed 8 points whatever lowindex was clamped to.
-                    aaaa = aaaa / (valueindex - 8 - (valueindex - 15) + 1);
+                    leftMean = leftMean / (valueindex - 8 - (valueindex - 15) + 1);
                     int middleindex = valueindex + 8;
                     for (int k = 0; k < highindex - (valueindex + 8) + 1; k++)
                     {
-                        bbb += data[middleindex];
+                        rightMean += data[middleindex];
                         middleindex += 1;
                     }
-                    bbb = bbb / (highindex - (valueindex + 8) + 1);
-                    float fenmu = (aaaa + bbb) / 2;
+                    rightMean = rightMean / (highindex - (valueindex + 8) + 1);
+                    float background = (leftMean + rightMean) / 2;
                     // Local signal-to-noise test: peak height above the mean of the two shoulders,
                     // measured in units of sigma_min, must exceed LSNR_THRESHOLD (3).
-                    if ((data[valueindex] - fenmu) / sigma_min > lsnr_threshold)
+                    if ((data[valueindex] - background) / sigma_min > lsnr_threshold)
                     {
                         maxpoint_Gauss_2.Add(valueindex);
                     }
                 }
                 //小高斯相关峰判断
-                for (int i = tmpchk; i < data_length + tmpchk + 1; i++)
+                for (int i = extend_number; i < data_length + extend_number + 1; i++)
                 {
-                    // Runs i from tmpchk through data_length + tmpchk inclusive. Each 13-sample
+                    // Runs i from extend_number through data_length + extend_number inclusive. Each 13-sample
                     // window (i-6 through i+6) matches smallGauss and is centred on data index i -
-                    // tmpchk.
-                    corrcoef_small[i - tmpchk] = getCorr(origin_signal_yantuo, i - 6, i + 6, smallGauss, 0, smallGauss.Length - 1);
+                    // extend_number.
+                    corrcoef_small[i - extend_number] = getCorr(origin_signal_yantuo, i - 6, i + 6, smallGauss, 0, smallGauss.Length - 1);
                 }
                 List<int> maxpoint_smallGauss_1 = new List<int>();
                 for (int i = 1; i < data_length - 1; i++)
@@ -277,13 +277,13 @@ namespace WelraNor
                 List<int> maxpoint_smallGauss_2 = new List<int>();
                 int lowindex2 = 0;
                 int highindex2 = 0;
-                float aaaa2 = 0.0f;
-                float bbb2 = 0.0f;
+                float leftMean2 = 0.0f;
+                float rightMean2 = 0.0f;
                 for (int i = 0; i < maxpoint_smallGauss_1.Count(); i++)
                 {
                     int val = maxpoint_smallGauss_1[i];
-                    aaaa2 = 0.0f;
-                    bbb2 = 0.0f;
+                    leftMean2 = 0.0f;
+                    rightMean2 = 0.0f;
                     if (val - 7 < 0)
                     {
                         lowindex2 = 0;
@@ -302,21 +302,21 @@ namespace WelraNor
                     }
                     for (int j = lowindex2; j <= val - 3; j++)
                     {
-                        aaaa2 += data[lowindex2];
+                        leftMean2 += data[lowindex2];
                         lowindex2 += 1;
                     }
-                    aaaa2 = aaaa2 / (val - 3 - (val - 7) + 1);
+                    leftMean2 = leftMean2 / (val - 3 - (val - 7) + 1);
                     int middleindex = val + 3;
                     for (int k = 0; k < highindex2 - (val + 3) + 1; k++)
                     {
-                        bbb2 += data[middleindex];
+                        rightMean2 += data[middleindex];
                         middleindex += 1;
                     }
-                    bbb2 = bbb2 / (highindex2 - (val + 3) + 1);
-                    float fenmu = (aaaa2 + bbb2) / 2;
+                    rightMean2 = rightMean2 / (highindex2 - (val + 3) + 1);
+                    float background = (leftMean2 + rightMean2) / 2;
                     // Narrow-peak candidates need 1.5 times the broad threshold, i.e. a local SNR
                     // above 4.5 with the default of 3.
-                    if ((data[val] - fenmu) / sigma_min > (lsnr_threshold * 1.5))
+                    if ((data[val] - background) / sigma_min > (lsnr_threshold * 1.5))
                     {
                         maxpoint_smallGauss_2.Add(val);
                     }
@@ -609,16 +609,16 @@ namespace WelraNor
 
                 // Counts how many of the 20 widths marked each point as a local maximum.
                 int[] keypointres2 = new int[shuzhulength];
-                int aaaa = keypointres.GetLength(0);
-                int abbb = 0;
+                int keypointres_rows = keypointres.GetLength(0);
+                int markCount = 0;
                 for (int i = 0; i < shuzhulength; i++)
                 {
-                    for (int j = 0; j < aaaa; j++)
+                    for (int j = 0; j < keypointres_rows; j++)
                     {
-                        abbb = abbb + keypointres[j, i];
+                        markCount = markCount + keypointres[j, i];
                     }
-                    keypointres2[i] = abbb;
-                    abbb = 0;
+                    keypointres2[i] = markCount;
+                    markCount = 0;
                 }
                 List<int> Result_first_index = new List<int>();
                 for (int i = 0; i < shuzhulength; i++)
@@ -991,16 +991,16 @@ namespace WelraNor
                 }
 
                 int keypointres_rows = keypointres.GetLength(0);
-                int abbb = 0;
+                int markCount = 0;
                 List<int> keypinindexlist = new List<int>();
                 for (int i = 0; i < shuzhulength; i++)
                 {
                     for (int j = 0; j < keypointres_rows; j++)
                     {
-                        abbb = abbb + keypointres[j, i];
+                        markCount = markCount + keypointres[j, i];
                     }
-                    keypinindexlist.Add(abbb);
-                    abbb = 0;
+                    keypinindexlist.Add(markCount);
+                    markCount = 0;
                 }
                 List<int> Result_first_index = new List<int>();
                 List<int> Result_second_index = new List<int>();
