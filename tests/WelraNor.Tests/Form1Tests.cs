@@ -31,7 +31,7 @@ namespace WelraNor.Tests
 
         private static string Shipped([CallerFilePath] string here = null)
         {
-            return Path.Combine(Path.GetDirectoryName(here), "..", "..", "003_WelraNor.Form1");
+            return Path.Combine(Path.GetDirectoryName(here), "..", "..", "WelraNor.Form1");
         }
 
         /// <summary>
