@@ -1352,7 +1352,7 @@ namespace WelraNor
                 {
                     lis_arrt[i] = lis[i];
                     // No break: the last line whose first field is name wins.
-                    if (lis_arrt[i].StartsWith(name) && (lis_arrt[i].Length == name.Length || char.IsWhiteSpace(lis_arrt[i][name.Length])))
+                    if (Regex.Split(lis_arrt[i], @"\s+")[0] == name)
                     {
                         lis_arrt_index = i;
                     }
@@ -1432,7 +1432,7 @@ namespace WelraNor
                 for (int i = 0; i < lis.Count; i++)
                 {
                     lis_arrt[i] = lis[i];
-                    if (lis_arrt[i].StartsWith(name) && (lis_arrt[i].Length == name.Length || char.IsWhiteSpace(lis_arrt[i][name.Length])))
+                    if (Regex.Split(lis_arrt[i], @"\s+")[0] == name)
                     {
                         lis_arrt_index = i;
                     }
