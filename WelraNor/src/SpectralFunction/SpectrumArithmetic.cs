@@ -23,7 +23,7 @@ namespace WelraNor.SpectralFunction
         /// <summary>
         /// 执行谱图阈值计算的次数
         /// </summary>
-        private int _doCount { get; set; }
+        private int _doCount => _doneSpectrumIds.Count;
 
         /// <summary>
         /// Holds one spectrum id per entry of comboBoxRight, in the same order, so SelectedIndex of
@@ -222,9 +222,8 @@ namespace WelraNor.SpectralFunction
 
                 DoSpectrumArithmetic(spectrums, op, rightSpectrum, MainForm.GetYAsisType());
 
-                // _doCount counts successful runs; it is shown in the message and gates the undo
-                // button.
-                _doCount++;
+                // _doCount counts the successful runs on the stack; it is shown in the message and
+                // gates the undo button.
                 _doneSpectrumIds.Push(idxs);
                 MainForm.LoadTreeView(spectrums.ToList(),true);
                 this.btnUndo.Enabled = true;
@@ -259,11 +258,9 @@ namespace WelraNor.SpectralFunction
                 if (spectrums == null || spectrums.Count() < 1) return;
 
                 _spectrumService.UndoProcess(spectrums, MainForm.GetYAsisType());
-                _doneSpectrumIds.Pop();
-
-                // Decreases even if the service had nothing to undo; the button is disabled only
+                // Popped even if the service had nothing to undo; the button is disabled only
                 // when the count reaches exactly zero.
-                _doCount--;
+                _doneSpectrumIds.Pop();
                 MainForm.LoadTreeView(spectrums.ToList(),true);
                 if (_doCount == 0)
                 {
