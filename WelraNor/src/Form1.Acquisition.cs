@@ -829,8 +829,8 @@ namespace WelraNor
         {
             do
             {
-                // darkdata is zeroed before every read. On a failed read the method restores the
-                // controls and returns from inside the loop.
+                // darkdata is zeroed before every read. A failed read leaves the loop, so the
+                // control restore at the end runs.
                 Array.Clear(darkdata, 0, darkdata.Length);
                 this.Invoke(new EventHandler(delegate
                 {
@@ -903,21 +903,7 @@ namespace WelraNor
 
                     })
  );
-                    this.Invoke(new EventHandler(delegate
-                    {
-                        btn_conrun.Enabled = true;
-                        dark_run.Enabled = true;
-                        single_run.Enabled = true;
-                        groupBox1.Enabled = true;
-                        groupBox2.Enabled = true;
-                        groupBox3.Enabled = true;
-                        groupBox4.Enabled = true;
-                        HighPrecisionWork.Enabled = true;
-                        vB_readtectemp.Enabled = true;
-
-                    })
- );
-                    return;
+                    break;
 
                 }
 
