@@ -133,10 +133,7 @@ namespace WelraNor.Tests
                 {
                     Assert.Equal(new[] { 0.0, 3, 0, 3, 0 }, Chart(form, left));
                     // Then the right one alone: undo takes back that run only.
-                    foreach (var item in MainWindow.Field<CheckedComboBoxEdit>(dialog, "checkedComboLeft").Properties.Items)
-                    {
-                        item.CheckState = (string)item.Value == right.SpectrumId ? CheckState.Checked : CheckState.Unchecked;
-                    }
+                    CheckLeft(dialog, right);
                     Click(dialog, "btnDo_Click");
                     Assert.Equal(new[] { 0.0, 0, 0, 0, 0 }, Chart(form, right));
                     Click(dialog, "btnUndo_Click");
@@ -197,15 +194,23 @@ namespace WelraNor.Tests
             }
             Open<SpectrumArithmetic>(form, "barbtn_picpicCalc_ItemClick", dialog =>
             {
-                foreach (var item in MainWindow.Field<CheckedComboBoxEdit>(dialog, "checkedComboLeft").Properties.Items)
-                {
-                    item.CheckState = (string)item.Value == spectrums[0].SpectrumId ? CheckState.Checked : CheckState.Unchecked;
-                }
+                CheckLeft(dialog, spectrums[0]);
                 MainWindow.Field<ComboBoxEdit>(dialog, "comboOperator").SelectedItem = op;
                 MainWindow.Field<ComboBoxEdit>(dialog, "comboBoxRight").EditValue = right.Name;
                 Click(dialog, "btnDo_Click");
                 body(dialog);
             });
+        }
+
+        /// <summary>
+        /// Checks only this spectrum in the form's left list.
+        /// </summary>
+        private static void CheckLeft(SpectrumArithmetic dialog, Spectrum spectrum)
+        {
+            foreach (var item in MainWindow.Field<CheckedComboBoxEdit>(dialog, "checkedComboLeft").Properties.Items)
+            {
+                item.CheckState = (string)item.Value == spectrum.SpectrumId ? CheckState.Checked : CheckState.Unchecked;
+            }
         }
 
         /// <summary>
