@@ -463,8 +463,8 @@ namespace WelraNor
                     }
                     return;
                 }
-                // This only warns. The full count is still passed on, and slots beyond the curve
-                // list raise an exception that Refesh_Graph_From_File swallows.
+                // This only warns. The full count is still passed on, and Refesh_Graph_From_File
+                // loads the first NumGraphs columns.
                 if (sheetnum - 1 > NumGraphs)
                 {
                     if (lan == 0)
@@ -484,9 +484,8 @@ namespace WelraNor
 
         /// <summary>
         /// Loads file columns into the curve slots that follow the last one filled, starting at
-        /// NumGraph_cur % NumGraphs. i itself is not wrapped, so running past the end of CurveList
-        /// throws. The empty catch then ends loading at that point. k is the file column index and
-        /// is independent of the target slot.
+        /// NumGraph_cur % NumGraphs and wrapping to slot 0, at most NumGraphs columns. k is the
+        /// file column index and is independent of the target slot.
         /// </summary>
         private void Refesh_Graph_From_File(int sheetnum)
         {
@@ -495,16 +494,16 @@ namespace WelraNor
             try
             {
                 int since = NumGraph_cur % NumGraphs;
-                for (int i = since; i < since + sheetnum; i++)
+                for (int i = since; i < since + Math.Min(sheetnum, NumGraphs); i++)
                 {
-                    LineItem li1 = (ZedGraph.LineItem)myPane.CurveList[i];
+                    LineItem li1 = (ZedGraph.LineItem)myPane.CurveList[i % NumGraphs];
                     li1.Clear();
                     // Peak labels belong to the previous data, so they are removed whenever a
                     // curve is replaced.
                     myPane.GraphObjList.Clear();
                     IPointListEdit list1 = (ZedGraph.IPointListEdit)li1.Points;
                     list1.Clear();
-                    list1 = (ZedGraph.IPointListEdit)(myPane.CurveList[i] as ZedGraph.LineItem).Points;
+                    list1 = (ZedGraph.IPointListEdit)(myPane.CurveList[i % NumGraphs] as ZedGraph.LineItem).Points;
                     fileops.load_file_data(ref list1, k);
                     k++;
                     zed1.AxisChange();
@@ -1064,7 +1063,7 @@ namespace WelraNor
             }
             else
             {
-                Refesh_Graph_From_File(sheetnum);
+                Refesh_Graph_From_File(sheetnum - 1);
             }
 
             load_file_flag = 1;

@@ -38,7 +38,7 @@ namespace WelraNor.Tests
         /// Runs the body with Form1 open, on the one UI thread of the tests (Mono's X11 driver
         /// loses events between two threads that both pump).
         /// </summary>
-        private static void Run(Action<Form1> body)
+        private static void Run(Action<Form1> body, Func<IDisposable> answer = null)
         {
             MainWindow.Run(main =>
             {
@@ -51,7 +51,7 @@ namespace WelraNor.Tests
                 // A message box the test does not expect is answered rather than left open.
                 try
                 {
-                    using (MainWindow.Answer(DialogResult.OK))
+                    using ((answer ?? (() => MainWindow.Answer(DialogResult.OK)))())
                     {
                         body(Ready(_form ?? (_form = Start())));
                     }
@@ -371,7 +371,24 @@ namespace WelraNor.Tests
                 MainWindow.Call(form, "treeView2_NodeMouseDoubleClick", null, null);
                 Assert.Equal(2048, pane.CurveList[0].Points.Count);
                 Assert.Equal(saved, pane.CurveList[0].Points[1000].Y, 6);
-            });
+
+                // With three curves, a two-curve file opened twice fills slots 0, 1, then 2 and 0
+                // again; a one-curve record opened from the tree then fills slot 0 alone.
+                File.WriteAllText("form1-two.txt", string.Concat(((ZedGraph.PointPairList)pane.CurveList[0].Points).Select(p => p.X + "\t" + p.Y + "\t" + (p.Y + 1) + "\r\n")));
+                Click(form, "toolStripMenuItem3_Click");
+                try
+                {
+                    Click(form, "loadSpectraFileToolStripMenuItem_Click");
+                    Click(form, "loadSpectraFileToolStripMenuItem_Click");
+                    Assert.Equal(saved + 1, pane.CurveList[0].Points[1000].Y, 6);
+                    MainWindow.Call(form, "treeView2_NodeMouseDoubleClick", null, null);
+                    Assert.Equal(0, pane.CurveList[1].Points.Count);
+                }
+                finally
+                {
+                    Click(form, "toolStripMenuItem2_Click");
+                }
+            }, () => MainWindow.AnswerDialogs("\"" + Path.GetFullPath("form1-two.txt") + "\"", new System.Collections.Generic.List<string>()));
         }
 
         [Fact]
