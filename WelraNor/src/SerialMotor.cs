@@ -17,7 +17,7 @@ namespace WelraNor
             相机控制.sp.StopBits = StopBits.One;
             相机控制.sp.DataBits = 8;
             相机控制.sp.Parity = Parity.None;
-            相机控制.sp.ReadTimeout = 5000;
+            相机控制.sp.ReadTimeout = timeout;
 
             try { 相机控制.sp.Open(); }
             catch (Exception ex)
